@@ -1,0 +1,498 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using Borland.Delphi;
+using Borland.Delphi.Units;
+using WebService1.Units;
+
+namespace Borland.Delphi
+{
+    [TUnitName("Borland.Delphi.System")]
+	public class EDiskFull : ERuntimeError
+	{
+		/// <summary>
+		/// Running the unit's class constructor first guarantees that the runtime's unit-level
+		/// state is set up before this type is used. The other types in this file follow the same
+		/// pattern.
+		/// </summary>
+		static EDiskFull()
+		{
+			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+		}
+	    
+		public EDiskFull()
+		{
+		}
+	    
+	    public EDiskFull(string message) : base(message)
+	    {
+	    }
+	    
+	    public EDiskFull(string message, Exception innerException)
+            : base(message, innerException)
+	    {
+	    }
+		
+        [ComVisible(false), CLSCompliant(false)]
+        public class EDiskFullFactory : ERuntimeError.ClassFactory
+		{
+            public static EDiskFull.EDiskFullFactory Instance;
+			public EDiskFullFactory()
+			{
+				FInstanceTypeHandle = typeof (EDiskFull).TypeHandle;
+				// Setting the parent factory links this class reference into the ERuntimeError
+				// hierarchy, so ClassParent and InheritsFrom can walk it.
+				FClassParent = ERuntimeError.ClassFactory.Instance;
+			}
+
+			/// <summary>
+			/// Instance is assigned before the exception type's static constructor is forced to
+			/// run. This means Instance is already set if that constructor reaches back into the
+			/// factory.
+			/// </summary>
+			static EDiskFullFactory()
+			{
+				EDiskFullFactory.Instance = new EDiskFull.EDiskFullFactory();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EDiskFull).TypeHandle);
+			}
+	        
+            public override object CreateInstance()
+			{
+				object e = new EDiskFull();
+				return e;
+			}
+	        
+            public override object CreateInstance(string message)
+			{
+				object e = new EDiskFull(message);
+				return e;
+			}
+	        
+            public override object CreateInstance(string message, Exception innerException)
+			{
+				object e = new EDiskFull(message, innerException);
+				return e;
+			}
+		}
+	}
+    
+    [TUnitName("Borland.Delphi.System")]
+	public class EInvalidInput : ERuntimeError
+	{
+	    static EInvalidInput()
+	    {
+	        RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+	     }
+	    
+		public EInvalidInput()
+		{
+		}
+		
+		public EInvalidInput(string message) : base(message)
+		{
+		}
+		
+		public EInvalidInput(string message, Exception innerException)
+            : base(message, innerException)
+		{
+		}
+		
+        [ComVisible(false), CLSCompliant(false)]
+        public class EInvalidInputFactory : ERuntimeError.ClassFactory
+		{
+            public static EInvalidInput.EInvalidInputFactory Instance;
+			public EInvalidInputFactory()
+			{
+				FInstanceTypeHandle = typeof (EInvalidInput).TypeHandle;
+				FClassParent = ERuntimeError.ClassFactory.Instance;
+			}
+
+			static EInvalidInputFactory()
+			{
+				EInvalidInputFactory.Instance = new EInvalidInput.EInvalidInputFactory();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EInvalidInput).TypeHandle);
+			}
+	        
+            public override object CreateInstance()
+			{
+				object e = new EInvalidInput();
+				return e;
+			}
+	        
+            public override object CreateInstance(string message)
+			{
+				object e = new EInvalidInput(message);
+				return e;
+			}
+	        
+            public override object CreateInstance(string message, Exception innerException)
+			{
+				object e = new EInvalidInput(message, innerException);
+				return e;
+			}
+		}
+	}
+
+    [TUnitName("Borland.Delphi.System")]
+    public class EClassDelegatorError : Exception
+    {
+        static EClassDelegatorError()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+        }
+        
+        public EClassDelegatorError()
+        {
+        }
+        
+        public EClassDelegatorError(string message) : base(message)
+        {
+        }
+        
+        public EClassDelegatorError(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+        
+        [CLSCompliant(false), ComVisible(false)]
+        public class ClassDelegatorErrorFactory : TObjectClass
+        {
+            public static EClassDelegatorError.ClassDelegatorErrorFactory Instance;
+
+            static ClassDelegatorErrorFactory()
+            {
+                EClassDelegatorError.ClassDelegatorErrorFactory.Instance = new EClassDelegatorError.ClassDelegatorErrorFactory();
+                RuntimeHelpers.RunClassConstructor(typeof(EClassDelegatorError).TypeHandle);
+            }
+            
+            public ClassDelegatorErrorFactory()
+            {
+                FInstanceTypeHandle = typeof(EClassDelegatorError).TypeHandle;
+            }
+            
+            public virtual object CreateInstance()
+            {
+                object e = new EClassDelegatorError();
+                return e;
+            }
+            
+            public virtual object CreateInstance(string message)
+            {
+                object e = new EClassDelegatorError(message);
+                return e;
+            }
+            
+            public virtual object CreateInstance(string message, Exception innerException)
+            {
+                object e = new EClassDelegatorError(message, innerException);
+                return e;
+            }
+        }
+    }
+    
+    internal class TextFileDevice : ITextDeviceFactory
+    {
+        public int Open(Text t, ushort Mode)
+        {
+            int num = 0;
+            // Open acts only when the current mode lies in a three-value window starting at 55217.
+            // In any other mode it returns 0 and leaves the reader, writer and mode untouched.
+            if (t.Mode - 55217 <= 2)
+            {
+                // Mode 55217 opens for reading. The stream decodes with the runtime's ANSI
+                // encoding, but a byte order mark at the start of the file, if present, selects
+                // the encoding instead.
+                if (Mode == 55217)
+                {
+                    t.Reader = new System.IO.StreamReader(t.Filename, Borland.Delphi.Units.System.AnsiEncoding, true);
+                    t.Writer = null;
+                }
+                else if ((Mode & 55218) == 55218)
+                {
+                    t.Writer = new System.IO.StreamWriter(t.Filename, Mode == 55219);
+                    t.Reader = null;
+                }
+                // num is never changed from 0 here, so the mode is always recorded whenever the
+                // window test passes. This holds even when neither branch opened a stream.
+                if (num == 0)
+                {
+                    t.Mode = Mode;
+                }
+            }
+            return num;
+        }
+        
+        /// <summary>
+        /// Close shuts the underlying streams directly, resets the handles, and returns the text to
+        /// mode 55216. It always reports 0, and it is harmless when nothing is open.
+        /// </summary>
+        public int Close(Text t)
+        {
+            if (t.Reader != null)
+            {
+                t.Reader.BaseStream.Close();
+            }
+            if (t.Writer != null)
+            {
+                t.Writer.BaseStream.Close();
+            }
+            t.Reader = null;
+            t.Writer = null;
+            t.Mode = 55216;
+            int num = 0;
+            return num;
+        }
+        
+        static TextFileDevice()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
+        }
+        
+        public void Free()
+        {
+            Borland.Delphi.TObjectHelper.Free(this);
+        }
+        
+        [return: TAliasType(typeof(TObjectClass))]
+        public TObjectClass ClassType()
+        {
+            return Borland.Delphi.TObjectHelper.ClassType(this);
+        }
+        
+        [TMethod(4u)]
+        public static string ClassName(TextFileDeviceClass Self)
+        {
+            return Borland.Delphi.TObjectHelper.ClassName(Self);
+        }
+        
+        [TMethod(4u)]
+        public static bool ClassNameIs(TextFileDeviceClass Self, [In] string Name)
+        {
+            return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
+        }
+        
+        [return: TAliasType(typeof(TObjectClass))]
+        [TMethod(4u)]
+        public static TObjectClass ClassParent(TextFileDeviceClass Self)
+        {
+            return Borland.Delphi.TObjectHelper.ClassParent(Self);
+        }
+        
+        [TMethod(4u)]
+        public static Type ClassInfo(TextFileDeviceClass Self)
+        {
+            return Borland.Delphi.TObjectHelper.ClassInfo(Self);
+        }
+        
+        [TMethod(4u)]
+        public static bool InheritsFrom(TextFileDeviceClass Self, TObjectClass AClass)
+        {
+            return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
+        }
+        
+        [TMethod(4u)]
+        public static MemberInfo MethodAddress(TextFileDeviceClass Self, [In] string AName)
+        {
+            return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
+        }
+        
+        [TMethod(4u)]
+        public static string MethodName(TextFileDeviceClass Self, MemberInfo ACode)
+        {
+            return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
+        }
+        
+        public object FieldAddress([In] string AName)
+        {
+            return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
+        }
+        
+        public void Dispatch(ref object Message)
+        {
+            Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+        }
+        
+        /// <summary>
+        /// This is the class-reference object for TextFileDevice. The static class methods above
+        /// take it as Self.
+        /// </summary>
+        [ComVisible(false), CLSCompliant(false)]
+        protected internal class TextFileDeviceClass : TObjectClass
+        {
+            public static TextFileDevice.TextFileDeviceClass Instance;
+
+            static TextFileDeviceClass()
+            {
+                TextFileDevice.TextFileDeviceClass.Instance = new TextFileDevice.TextFileDeviceClass();
+                RuntimeHelpers.RunClassConstructor(typeof(TextFileDevice).TypeHandle);
+            }
+            
+            public TextFileDeviceClass()
+            {
+                FInstanceTypeHandle = typeof(TextFileDevice).TypeHandle;
+            }
+            
+            public virtual object CreateInstance()
+            {
+                object e = new TextFileDevice();
+                return e;
+            }
+        }
+    }
+}
+
+namespace WebService1
+{
+    [TUnitName("WebService1")]
+    public class CalService : WebService
+    {
+        private System.ComponentModel.IContainer components = null;
+        
+        private void InitializeComponent()
+        {
+        }
+        
+        /// <summary>
+        /// components is never assigned beyond its null initializer, so only the base disposal
+        /// actually runs.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        
+        public CalService()
+        {
+            this.InitializeComponent();
+        }
+        
+        [WebMethod]
+        public string HelloWorld()
+        {
+            string text = "Hello World";
+            return text;
+        }
+        
+        [WebMethod]
+        public double Add(double x, double y)
+        {
+            double num2;
+            num2 = x + y;
+            // Infinity and NaN are both reported as OverflowException, so a caller cannot tell
+            // overflow apart from an undefined result. An infinite or NaN input also ends up here.
+            if (double.IsInfinity(num2) || double.IsNaN(num2))
+            {
+                throw new OverflowException();
+            }
+            return num2;
+        }
+        
+        [WebMethod]
+        public double Substract(double x, double y)
+        {
+            double num2;
+            num2 = x - y;
+            if (double.IsInfinity(num2) || double.IsNaN(num2))
+            {
+                throw new OverflowException();
+            }
+            return num2;
+        }
+        
+        [WebMethod]
+        public double Multiply(double x, double y)
+        {
+            double num2;
+            num2 = x * y;
+            if (double.IsInfinity(num2) || double.IsNaN(num2))
+            {
+                throw new OverflowException();
+            }
+            return num2;
+        }
+        
+        [WebMethod]
+        public double Divide(double x, double y)
+        {
+            double num2;
+            // With doubles, division by zero does not throw. x / 0 gives ±Infinity and 0 / 0 gives
+            // NaN, and the check below turns both into OverflowException.
+            num2 = x / y;
+            if (double.IsInfinity(num2) || double.IsNaN(num2))
+            {
+                throw new OverflowException();
+            }
+            return num2;
+        }
+        
+        /// <summary>
+        /// Returns the product 1 × 2 × … × num. For num below 1 the loop is skipped and the result
+        /// is 1, so Factorial(0) and Factorial(-5) both return 1. Example: num = 5 runs the loop
+        /// with num3 = 1..5 and gives 120.
+        /// </summary>
+        [WebMethod]
+        public int Factorial(int num)
+        {
+            int num2;
+            int num3;
+            int num4 = 1;
+            int num5 = 1;
+            num2 = num;
+            num3 = num5;
+            if (num3 <= num2)
+            {
+                // The bound is moved one past num so that the do-while, which stops when num3
+                // equals the bound, still includes num itself. If num is int.MaxValue, this
+                // increment wraps to int.MinValue.
+                num2++;
+                do
+                {
+                    // Multiplication here wraps silently instead of throwing, so results from num
+                    // = 13 upward no longer equal the true factorial.
+                    num4 *= num3;
+                    num3++;
+                }
+                while (num3 != num2);
+            }
+            return num4;
+        }
+        
+        static CalService()
+        {
+            // Forces the WebService1 unit's initialization to run before any CalService is
+            // constructed.
+            RuntimeHelpers.RunClassConstructor(typeof(WebService1.Units.WebService1).TypeHandle);
+        }
+        
+        [CLSCompliant(false), ComVisible(false)]
+        public class CalServiceFactory : TObjectClass
+        {
+            public static CalService.CalServiceFactory Instance;
+
+            static CalServiceFactory()
+            {
+                CalService.CalServiceFactory.Instance = new CalService.CalServiceFactory();
+                RuntimeHelpers.RunClassConstructor(typeof(CalService).TypeHandle);
+            }
+            
+            public CalServiceFactory()
+            {
+                FInstanceTypeHandle = typeof(CalService).TypeHandle;
+            }
+            
+            public virtual object CreateInstance()
+            {
+                object e = new CalService();
+                return e;
+            }
+        }
+    }
+}

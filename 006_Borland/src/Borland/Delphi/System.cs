@@ -1,0 +1,243 @@
+namespace Borland.Delphi
+{
+    using System;
+    using System.Web;
+    using System.Runtime.InteropServices;
+
+    [TUnitName("Borland.Delphi.System")]
+    public class EDiskFull : ERuntimeError
+    {
+        static EDiskFull()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Units.System).TypeHandle);
+        }
+
+        public EDiskFull() : base()
+        {
+            ;
+        } //Borland.Delphi.EDiskFull
+        public EDiskFull(String message) : base(message)
+        {
+            ;
+        } //Borland.Delphi.EDiskFull
+        public EDiskFull(String message, Exception innerException) : base(message, innerException)
+        {
+            ;
+        } //Borland.Delphi.EDiskFull
+        [System.CLSCompliant(false)]
+        [System.Runtime.InteropServices.ComVisible(false)]
+        public class EDiskFullMetaclass : RuntimeErrorMetaclass
+        {
+            public static EDiskFull.EDiskFullMetaclass Instance;
+            public EDiskFullMetaclass() : base()
+            {
+                this.FInstanceTypeHandle = typeof(EDiskFull).TypeHandle;
+                this.FClassParent = RuntimeErrorMetaclass.Instance;
+            }
+            static EDiskFullMetaclass()
+            {
+                EDiskFull.EDiskFullMetaclass.Instance = new EDiskFull.EDiskFullMetaclass();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EDiskFull).TypeHandle);
+            }
+            public override object CreateInstance()
+            {
+                object e;
+                e = new EDiskFull();
+                return e;
+            }
+            public override object CreateInstance(System.String message)
+            {
+                object e;
+                e = new EDiskFull(message);
+                return e;
+            }
+            public override object CreateInstance(System.String message, Exception innerException)
+            {
+                object e;
+                e = new EDiskFull(message, innerException);
+                return e;
+            }
+        } //Borland.Delphi.EDiskFull.EDiskFullMetaclass
+    } //Borland.Delphi.EDiskFull
+
+    [TUnitName("Borland.Delphi.System")]
+    public class EInvalidInput : ERuntimeError
+    {
+        static EInvalidInput()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Units.System).TypeHandle);
+        }
+
+        public EInvalidInput() : base()
+        {
+            ;
+        } //Borland.Delphi.EInvalidInput
+        public EInvalidInput(String message) : base(message)
+        {
+            ;
+        } //Borland.Delphi.EInvalidInput
+        public EInvalidInput(String message, Exception innerException) : base(message, innerException)
+        {
+            ;
+        } //Borland.Delphi.EInvalidInput
+        [System.CLSCompliant(false)]
+        [System.Runtime.InteropServices.ComVisible(false)]
+        public class EInvalidInputMetaclass : RuntimeErrorMetaclass
+        {
+            public static EInvalidInput.EInvalidInputMetaclass Instance;
+            public EInvalidInputMetaclass() : base()
+            {
+                this.FInstanceTypeHandle = typeof(EInvalidInput).TypeHandle;
+                this.FClassParent = RuntimeErrorMetaclass.Instance;
+            }
+            static EInvalidInputMetaclass()
+            {
+                EInvalidInput.EInvalidInputMetaclass.Instance = new EInvalidInput.EInvalidInputMetaclass();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EInvalidInput).TypeHandle);
+            }
+            public override object CreateInstance()
+            {
+                object e;
+                e = new EInvalidInput();
+                return e;
+            }
+            public override object CreateInstance(System.String message)
+            {
+                object e;
+                e = new EInvalidInput(message);
+                return e;
+            }
+            public override object CreateInstance(System.String message, Exception innerException)
+            {
+                object e;
+                e = new EInvalidInput(message, innerException);
+                return e;
+            }
+        } //Borland.Delphi.EInvalidInput.EInvalidInputMetaclass
+    } //Borland.Delphi.EInvalidInput
+
+    [TUnitName("Borland.Delphi.System")]
+    public class EClassDelegatorError : System.Exception
+    {
+        static EClassDelegatorError()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Units.System).TypeHandle);
+        }
+
+        public EClassDelegatorError() : base()
+        {
+            ;
+        } //Borland.Delphi.EClassDelegatorError
+        public EClassDelegatorError(System.String message) : base(message)
+        {
+            ;
+        } //Borland.Delphi.EClassDelegatorError
+        public EClassDelegatorError(System.String message, Exception innerException) : base(message, innerException)
+        {
+            ;
+        } //Borland.Delphi.EClassDelegatorError
+        [System.CLSCompliant(false)]
+        [System.Runtime.InteropServices.ComVisible(false)]
+        public class EClassDelegatorErrorMetaclass : ObjectMetaclass
+        {
+            public static EClassDelegatorError.EClassDelegatorErrorMetaclass Instance;
+            public EClassDelegatorErrorMetaclass() : base()
+            {
+                this.FInstanceTypeHandle = typeof(EClassDelegatorError).TypeHandle;
+            }
+            static EClassDelegatorErrorMetaclass()
+            {
+                EClassDelegatorError.EClassDelegatorErrorMetaclass.Instance = new EClassDelegatorError.EClassDelegatorErrorMetaclass();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EClassDelegatorError).TypeHandle);
+            }
+            public virtual object CreateInstance()
+            {
+                object e;
+                e = new EClassDelegatorError();
+                return e;
+            }
+            public virtual object CreateInstance(System.String message)
+            {
+                object e;
+                e = new EClassDelegatorError(message);
+                return e;
+            }
+            public virtual object CreateInstance(System.String message, Exception innerException)
+            {
+                object e;
+                e = new EClassDelegatorError(message, innerException);
+                return e;
+            }
+        } //Borland.Delphi.EClassDelegatorError.EClassDelegatorErrorMetaclass
+    } //Borland.Delphi.EClassDelegatorError
+
+    internal class TextDeviceFactory : ITextDeviceFactory
+    {
+        public int Open(Text t, ushort Mode)
+        {
+            int e;
+            e = 0;
+            if ((((long) t.Mode - (long) 55217) <= (long) 2))
+            {
+                if (((int) Mode == 55217))
+                {
+                    t.Reader = new System.IO.StreamReader(t.Filename, Units.System.AnsiEncoding, true);
+                    t.Writer = null;
+                }
+                else if (((Mode & 55218) == 55218))
+                {
+                    t.Writer = new System.IO.StreamWriter(t.Filename, ((Mode == 55219)));
+                    t.Reader = null;
+                }
+                if ((e == 0))
+                {
+                    t.Mode = Mode;
+                }
+            }
+            return e;
+        } //Borland.Delphi.TextDeviceFactory.Open
+        public int Close(Text t)
+        {
+            int e;
+            if ((((System.Object) t.Reader) != null))
+            {
+                ((System.IO.StreamReader) ((System.Object) t.Reader)).BaseStream.Close();
+            }
+            if ((((System.Object) t.Writer) != null))
+            {
+                ((System.IO.StreamWriter) ((System.Object) t.Writer)).BaseStream.Close();
+            }
+            t.Reader = null;
+            t.Writer = null;
+            t.Mode = 55216;
+            e = 0;
+            return e;
+        } //Borland.Delphi.TextDeviceFactory.Close
+        static TextDeviceFactory()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Units.System).TypeHandle);
+        }
+
+        [System.CLSCompliant(false)]
+        [System.Runtime.InteropServices.ComVisible(false)]
+        protected internal class TextDeviceFactoryMetaclass : ObjectMetaclass
+        {
+            public static TextDeviceFactory.TextDeviceFactoryMetaclass Instance;
+            public TextDeviceFactoryMetaclass() : base()
+            {
+                this.FInstanceTypeHandle = typeof(TextDeviceFactory).TypeHandle;
+            }
+            static TextDeviceFactoryMetaclass()
+            {
+                TextDeviceFactory.TextDeviceFactoryMetaclass.Instance = new TextDeviceFactory.TextDeviceFactoryMetaclass();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TextDeviceFactory).TypeHandle);
+            }
+            public virtual object CreateInstance()
+            {
+                object e;
+                e = new TextDeviceFactory();
+                return e;
+            }
+        } //Borland.Delphi.TextDeviceFactory.TextDeviceFactoryMetaclass
+    } //Borland.Delphi.TextDeviceFactory
+} //Borland.Delphi

@@ -1,0 +1,335 @@
+using System;
+using System.IO;
+using System.Reflection;
+using Borland.Delphi;
+using Borland.Delphi.Units;
+using TMethodAttribute = Borland.Delphi.TMethodAttribute;
+using TUnitName=Borland.Delphi.TUnitName;
+
+namespace Borland.Delphi
+{
+	/// <summary>
+	/// Exception raised when a disk-full condition is reported; its metaclass lets code holding
+	/// only the class reference build instances by message.
+	/// </summary>
+	[TUnitName("Borland.Delphi.System")]
+	public class EDiskFull : ERuntimeError
+	{
+		public EDiskFull() : base() { }
+
+		public EDiskFull(string message) : base(message) { }
+
+		public EDiskFull(string message, Exception innerException) : base(message, innerException) { }
+
+		[System.CLSCompliant(false)]
+		[System.Runtime.InteropServices.ComVisible(false)]
+		public new class EDiskFullMetaClass : ERuntimeError.aw
+		{
+			/// <summary>
+			/// Single shared metaclass object, set once by the static constructor below.
+			/// </summary>
+			public new static EDiskFull.EDiskFullMetaClass Instance;
+			// Constructor 
+			public EDiskFullMetaClass() : base() { FInstanceTypeHandle = typeof(EDiskFull).TypeHandle; FClassParent = ERuntimeError.aw.dg; }
+			
+			// Class constructor 
+			static EDiskFullMetaClass()
+			{
+				// The metaclass instance is created before the exception type's own static
+				// constructor is forced to run, so Instance is already set when that type's
+				// initialisation runs.
+				Instance = new EDiskFull.EDiskFullMetaClass();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EDiskFull).TypeHandle);
+			}
+			
+			/// <summary>
+			/// Each CreateInstance overload mirrors one public constructor, so a caller holding
+			/// only the metaclass can raise this exception with or without a message and inner
+			/// exception.
+			/// </summary>
+			public override object CreateInstance()
+			{
+				object e = new EDiskFull();
+				return e;
+			}
+
+			public override object CreateInstance(string message)
+			{
+				object e = new EDiskFull(message);
+				return e;
+			}
+
+			public override object CreateInstance(string message, Exception innerException)
+			{
+				object e = new EDiskFull(message, innerException);
+				return e;
+			}
+		}
+
+		// Class constructor 
+		static EDiskFull() { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
+		
+	}
+	
+	/// <summary>
+	/// Same shape as EDiskFull, for invalid input; it also derives from ERuntimeError and shares
+	/// its parent metaclass.
+	/// </summary>
+	[TUnitName("Borland.Delphi.System")]
+	public class EInvalidInput : ERuntimeError
+	{
+		public EInvalidInput() : base() { }
+
+		public EInvalidInput(string message) : base(message) { }
+
+		public EInvalidInput(string message, Exception innerException) : base(message, innerException) { }
+
+		[System.CLSCompliant(false)]
+		[System.Runtime.InteropServices.ComVisible(false)]
+		public new class EInvalidInputMetaClass : ERuntimeError.aw
+		{
+			public new static EInvalidInput.EInvalidInputMetaClass Instance;
+			// Constructor 
+			public EInvalidInputMetaClass() : base() { FInstanceTypeHandle = typeof(EInvalidInput).TypeHandle; FClassParent = ERuntimeError.aw.dg; }
+			
+			// Class constructor 
+			static EInvalidInputMetaClass()
+			{
+				Instance = new EInvalidInput.EInvalidInputMetaClass();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EInvalidInput).TypeHandle);
+			}
+			
+			public override object CreateInstance()
+			{
+				object e = new EInvalidInput();
+				return e;
+			}
+
+			public override object CreateInstance(string message)
+			{
+				object e = new EInvalidInput(message);
+				return e;
+			}
+
+			public override object CreateInstance(string message, Exception innerException)
+			{
+				object e = new EInvalidInput(message, innerException);
+				return e;
+			}
+		}
+
+		// Class constructor 
+		static EInvalidInput() { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
+		
+	}
+	
+	/// <summary>
+	/// Unlike the two above, this derives straight from Exception, so its metaclass has no class
+	/// parent and its CreateInstance methods are declared virtual rather than overridden.
+	/// </summary>
+	[TUnitName("Borland.Delphi.System")]
+	public class EClassDelegatorError : Exception
+	{
+		public EClassDelegatorError() : base() { }
+
+		public EClassDelegatorError(string message) : base(message) { }
+
+		public EClassDelegatorError(string message, Exception innerException) : base(message, innerException) { }
+
+		[System.CLSCompliant(false)]
+		[System.Runtime.InteropServices.ComVisible(false)]
+		public new class EClassDelegatorErrorMetaClass : a
+		{
+			public new static EClassDelegatorError.EClassDelegatorErrorMetaClass Instance;
+			// Constructor 
+			public EClassDelegatorErrorMetaClass() : base() { FInstanceTypeHandle = typeof(EClassDelegatorError).TypeHandle; }
+			
+			// Class constructor 
+			static EClassDelegatorErrorMetaClass()
+			{
+				Instance = new EClassDelegatorError.EClassDelegatorErrorMetaClass();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EClassDelegatorError).TypeHandle);
+			}
+			
+			public virtual object CreateInstance()
+			{
+				object e = new EClassDelegatorError();
+				return e;
+			}
+
+			public virtual object CreateInstance(string message)
+			{
+				object e = new EClassDelegatorError(message);
+				return e;
+			}
+
+			public virtual object CreateInstance(string message, Exception innerException)
+			{
+				object e = new EClassDelegatorError(message, innerException);
+				return e;
+			}
+		}
+
+		// Class constructor 
+		static EClassDelegatorError() { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
+		
+	}
+}
+
+
+namespace Borland.Delphi
+{
+	/// <summary>
+	/// Opens and closes text files for Text records, switching the record's Mode between the closed
+	/// and open states.
+	/// </summary>
+	internal class TextDevice : ITextDeviceFactory
+	{
+		public int Open(Borland.Delphi.Text t, ushort Mode)
+		{
+			int e = 0;
+			// Opening only goes ahead when the current Mode is within two above 55216; any other
+			// mode leaves the streams and Mode untouched and still returns 0.
+			if((t.Mode - 55217) <= 2)
+			{
+				if(Mode == 55217)
+				{
+					// Input mode reads with the ANSI encoding, and the final true lets a byte
+					// order mark at the start of the file override it; the writer is cleared so
+					// only one direction is open.
+					t.Reader = new System.IO.StreamReader(t.Filename, Borland.Delphi.Units.System.AnsiEncoding, true);
+					t.Writer = null;
+				}
+				else
+					if((Mode & 55218) == 55218)
+				{
+					// Both remaining output modes pass the 55218 bit test; only 55219 appends,
+					// while 55218 truncates the file.
+					t.Writer = new System.IO.StreamWriter(t.Filename, Mode == 55219);
+					t.Reader = null;
+				}
+				// e is never changed above, so Mode is always updated once the mode check passes.
+				if(e == 0)
+				{
+					t.Mode = Mode;
+				}
+			}
+			return e;
+		}
+
+		public int Close(Borland.Delphi.Text t)
+		{
+			int e;
+			// Only the underlying streams are closed; the reader and writer objects are then
+			// dropped. Closing an already closed record is harmless and still returns 0.
+			if(t.Reader != null)
+			{
+				((StreamReader) t.Reader).BaseStream.Close();
+			}
+			if(t.Writer != null)
+			{
+				((StreamWriter) t.Writer).BaseStream.Close();
+			}
+			t.Reader = null;
+			t.Writer = null;
+			// Mode 55216 marks the record as closed, which is why Open accepts it as a starting
+			// state.
+			t.Mode = 55216;
+			e = 0;
+			return e;
+		}
+		
+		public TextDevice() : base() {}
+		
+		public void Free()
+		{
+			Borland.Delphi.TObjectHelper.Free(this);
+		}
+
+		[return: Borland.Delphi.TAliasType(typeof(a))]
+		public Borland.Delphi.a ClassType()
+		{
+			return Borland.Delphi.TObjectHelper.ClassType(this);
+		}
+
+		/// <summary>
+		/// Class-level methods take the metaclass as an explicit Self and forward to TObjectHelper.
+		/// </summary>
+		[TMethodAttribute(4)]
+		public static string ClassName(TextDeviceMetaClass Self)
+		{
+			return TObjectHelper.ClassName(Self);
+		}
+
+		[TMethodAttribute(4)]
+		public static bool ClassNameIs(TextDeviceMetaClass Self, [System.Runtime.InteropServices.In] string Name)
+		{
+			return TObjectHelper.ClassNameIs(Self, Name);
+		}
+
+		[TMethodAttribute(4)]
+		[return: Borland.Delphi.TAliasType(typeof(a))]
+		public static Borland.Delphi.a ClassParent(TextDeviceMetaClass Self)
+		{
+			return TObjectHelper.ClassParent(Self);
+		}
+
+		[TMethodAttribute(4)]
+		public static System.Type ClassInfo(TextDeviceMetaClass Self)
+		{
+			return TObjectHelper.ClassInfo(Self);
+		}
+
+		[TMethodAttribute(4)]
+		public static bool InheritsFrom(TextDeviceMetaClass Self, Borland.Delphi.a AClass)
+		{
+			return TObjectHelper.InheritsFrom(Self, AClass);
+		}
+
+		[TMethodAttribute(4)]
+		public static MemberInfo MethodAddress(TextDeviceMetaClass Self, [System.Runtime.InteropServices.In] string AName)
+		{
+			return TObjectHelper.MethodAddress(Self, AName);
+		}
+
+		[TMethodAttribute(4)]
+		public static string MethodName(TextDeviceMetaClass Self, MemberInfo ACode)
+		{
+			return TObjectHelper.MethodName(Self, ACode);
+		}
+
+		public object FieldAddress([System.Runtime.InteropServices.In] string AName)
+		{
+			return TObjectHelper.FieldAddress(this, AName);
+		}
+
+		public void Dispatch(ref object Message)
+		{
+			TObjectHelper.Dispatch(this, ref Message);
+		}
+		
+		// Class constructor 
+		static TextDevice() { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle); }
+		[System.CLSCompliant(false)]
+		[System.Runtime.InteropServices.ComVisible(false)]
+		protected internal class TextDeviceMetaClass : Borland.Delphi.a
+		{
+			public new static TextDevice.TextDeviceMetaClass Instance;
+			// Constructor 
+			public TextDeviceMetaClass() : base() { FInstanceTypeHandle = typeof(TextDevice).TypeHandle; }
+			
+			// Class constructor 
+			static TextDeviceMetaClass()
+			{
+				Instance = new TextDevice.TextDeviceMetaClass();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TextDevice).TypeHandle);
+			}
+			
+			public new virtual object CreateInstance()
+			{
+				object e = new TextDevice();
+				return e;
+			}
+		}
+	}
+}
