@@ -218,7 +218,7 @@ namespace Borland.Delphi
     /// Text device that maps a Text record onto a StreamReader or a StreamWriter over its file
     /// name.
     /// </summary>
-    internal class g : Borland.Delphi.Units.System.ITextDeviceFactory
+    internal class g : ITextDeviceFactory
     {
         public int Open(Borland.Delphi.Text t, System.UInt16 Mode)
         {

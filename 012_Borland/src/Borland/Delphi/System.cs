@@ -26,7 +26,7 @@ namespace Borland.Delphi
 
     public interface IProxySystemSupport
     {
-        bool GetMethodAddress([TAliasType(typeof(Borland.Delphi.Type))] Borland.Delphi.Type AClass, 
+        bool GetMethodAddress([TAliasType(typeof(a))] a AClass, 
             [In] String AName, out MemberInfo ACode);
     }
 

@@ -1,0 +1,14 @@
+global using ClassRoot = Borland.Delphi.ClassReference;
+
+namespace Borland.Delphi
+{
+    /// <summary>
+    /// The root of every class reference (metaclass) in this part: the type that the reference
+    /// stands for and the reference of that type's parent class.
+    /// </summary>
+    public class ClassReference
+    {
+        protected internal System.RuntimeTypeHandle FInstanceTypeHandle;
+        protected internal ClassReference FClassParent;
+    }
+}

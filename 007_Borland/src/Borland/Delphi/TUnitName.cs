@@ -1,0 +1,14 @@
+using System;
+
+namespace Borland.Delphi
+{
+    /// <summary>
+    /// Marks a type with the name of the Delphi unit that declares it.
+    /// </summary>
+    public class TUnitName : Attribute
+    {
+        public TUnitName(string UnitName)
+        {
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+
+namespace Borland.Delphi
+{
+    /// <summary>
+    /// Marks a static class method that takes its class reference as Self.
+    /// </summary>
+    public class TMethodAttribute : Attribute
+    {
+        public TMethodAttribute(uint Flags)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Names the Delphi type that a parameter or result stands for.
+    /// </summary>
+    public class TAliasTypeAttribute : Attribute
+    {
+        public TAliasTypeAttribute(Type AliasType)
+        {
+        }
+    }
+
+    public class TSubrangeAttribute : Attribute
+    {
+    }
+
+    public class TInt32SubrangeAttribute : Attribute
+    {
+        public TInt32SubrangeAttribute(int MinValue, int MaxValue, Type BaseType)
+        {
+        }
+    }
+
+    public class TSetElementTypeAttribute : Attribute
+    {
+        public TSetElementTypeAttribute(Type ElementType)
+        {
+        }
+    }
+}
