@@ -83,15 +83,15 @@ namespace WebForm1
             }
             Page.Response.AppendCookie(Cookies);
             System.String S = default(System.String);
-            // The summary is read from the request's cookie collection, not from the cookie built
-            // above. The colour line ends with a carriage return so the sports line follows it.
-            if (((Borland.Delphi.Units.System.gt((Page.Request.Cookies.Get("favor").Values.Get("Color") ?? "").Trim(), "")) != 0))
+            // The summary is read from the cookie built above. The colour line ends with a carriage
+            // return so the sports line follows it.
+            if (((Borland.Delphi.Units.System.gt((Cookies.Values.Get("Color") ?? "").Trim(), "")) != 0))
             {
-                S = "你最喜欢的颜色是:" + (Page.Request.Cookies.Get("favor").Values.Get("Color") ?? "").Trim() + "\r";
+                S = "你最喜欢的颜色是:" + (Cookies.Values.Get("Color") ?? "").Trim() + "\r";
             }
-            if (((Borland.Delphi.Units.System.gt((Page.Request.Cookies.Get("favor").Values.Get("Sports")).Trim(), "")) != 0))
+            if (((Borland.Delphi.Units.System.gt((Cookies.Values.Get("Sports")).Trim(), "")) != 0))
             {
-                S = S + "你最喜欢的运动是:" + (Page.Request.Cookies.Get("favor").Values.Get("Sports")).Trim();
+                S = S + "你最喜欢的运动是:" + (Cookies.Values.Get("Sports")).Trim();
             }
             textFavor.Text = S;
         }
