@@ -13,27 +13,18 @@ public class Part001Tests(Host host)
         await browser.PostBack(Url, await browser.Get(Url),
             ("textUsername", name), ("textPassword", password), ("btnLogon", "Log on"));
 
-    [Fact]
-    public async Task TheManagerLogsOnAndConfirms()
+    [Theory]
+    [InlineData("boss", "boss123", "You are manager!")]
+    [InlineData("tom", "tom123", "You are Employee!")]
+    public async Task TheUserLogsOnAndConfirms(string name, string password, string role)
     {
         var browser = new Browser(host);
-        string page = await LogOn(browser, "boss", "boss123");
-        Assert.StartsWith("You are manager!<html>", page);
+        string page = await LogOn(browser, name, password);
+        Assert.StartsWith(role + "<html>", page);
         Assert.DoesNotContain("id=\"btnConfirm\" disabled", page);
         page = await browser.PostBack(Url, page,
-            ("textUsername", "boss"), ("textPassword", "boss123"), ("btnConfirm", "Confirm"));
-        Assert.Contains("<span id=\"showLabel\">You are manager! You session is still alive!</span>", page);
-    }
-
-    [Fact]
-    public async Task TheEmployeeLogsOnAndConfirms()
-    {
-        var browser = new Browser(host);
-        string page = await LogOn(browser, "tom", "tom123");
-        Assert.StartsWith("You are Employee!<html>", page);
-        page = await browser.PostBack(Url, page,
-            ("textUsername", "tom"), ("textPassword", "tom123"), ("btnConfirm", "Confirm"));
-        Assert.Contains("<span id=\"showLabel\">You are Employee! You session is still alive!</span>", page);
+            ("textUsername", name), ("textPassword", password), ("btnConfirm", "Confirm"));
+        Assert.Contains($"<span id=\"showLabel\">{role} You session is still alive!</span>", page);
     }
 
     [Fact]

@@ -5,31 +5,11 @@ using System.Runtime.InteropServices;
 namespace Borland.Delphi
 {
     /// <summary>
-    /// The Delphi runtime error from which EDiskFull and EInvalidInput derive, with the class
-    /// reference through which their own references build instances.
+    /// The class reference of ERuntimeError in this part's shape; the shared half holds the
+    /// exception itself.
     /// </summary>
-    [TUnitName("Borland.Delphi.System")]
-    public class ERuntimeError : Exception
+    public partial class ERuntimeError
     {
-        static ERuntimeError()
-        {
-            RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
-        }
-
-        public ERuntimeError()
-        {
-        }
-
-        public ERuntimeError(string message)
-            : base(message)
-        {
-        }
-
-        public ERuntimeError(string message, Exception innerException)
-            : base(message, innerException)
-        {
-        }
-
         [ComVisible(false)]
         [CLSCompliant(false)]
         public class RuntimeErrorMetaclass : ClassRoot
