@@ -30,17 +30,18 @@ public sealed class Host : IDisposable
         start.Environment["PORT"] = port.ToString();
         process = Process.Start(start);
         using var client = new HttpClient();
-        for (var until = DateTime.Now.AddSeconds(60); ; Thread.Sleep(250))
+        for (var until = DateTime.Now.AddSeconds(60); DateTime.Now < until; Thread.Sleep(250))
         {
             try
             {
                 if (client.GetAsync(BaseUrl + "/").Result.StatusCode != HttpStatusCode.BadGateway)
                     return;
             }
-            catch (AggregateException) when (DateTime.Now < until)
+            catch (AggregateException)
             {
             }
         }
+        throw new TimeoutException("The host did not start.");
     }
 
     public void Dispose()
