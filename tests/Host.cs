@@ -102,6 +102,12 @@ public sealed class Browser
         return Post(url, all.ToArray());
     }
 
+    /// <summary>
+    /// Opens a page and posts its form back with the given values, as a user filling it in does.
+    /// </summary>
+    public async Task<string> Submit(string url, params (string, string)[] fields) =>
+        await PostBack(url, await Get(url), fields);
+
     private static IEnumerable<KeyValuePair<string, string>> Pairs((string, string)[] fields)
     {
         foreach (var (name, value) in fields)

@@ -10,8 +10,7 @@ public class Part001Tests(Host host)
     private const string Url = "/001/WebForm1.aspx";
 
     private static async Task<string> LogOn(Browser browser, string name, string password) =>
-        await browser.PostBack(Url, await browser.Get(Url),
-            ("textUsername", name), ("textPassword", password), ("btnLogon", "Log on"));
+        await browser.Submit(Url, ("textUsername", name), ("textPassword", password), ("btnLogon", "Log on"));
 
     [Theory]
     [InlineData("boss", "boss123", "You are manager!")]

@@ -11,7 +11,7 @@ public class Part003Tests(Host host)
     private readonly string text = File.ReadAllText(Path.Combine(Host.Root, "003_Borland", "mytext.txt"));
 
     private async Task<string> Click(Browser browser, string button) =>
-        await browser.PostBack(Url, await browser.Get(Url), (button, "x"));
+        await browser.Submit(Url, (button, "x"));
 
     private static string Greeting(int hour) =>
         hour >= 5 && hour <= 7 ? "早上好" : hour >= 8 && hour <= 11 ? "上午好" : hour == 12 ? "中午好" :

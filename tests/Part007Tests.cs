@@ -14,7 +14,7 @@ public class Part007Tests(Host host)
     private async Task<string> Submit(string name, string age, string password, string again, string email)
     {
         var browser = new Browser(host);
-        return await browser.PostBack(Url, await browser.Get(Url), ("textUserName", name), ("textAge", age),
+        return await browser.Submit(Url, ("textUserName", name), ("textAge", age),
             ("textpwd", password), ("textpwdVerify", again), ("textEmail", email), ("btnSubmit", "Submit"));
     }
 

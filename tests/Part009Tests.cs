@@ -9,7 +9,7 @@ public class Part009Tests(Host host)
     private async Task<string> Click(string button, params (string, string)[] fields)
     {
         var browser = new Browser(host);
-        return await browser.PostBack(Url, await browser.Get(Url), [(button, "x"), .. fields]);
+        return await browser.Submit(Url, [(button, "x"), .. fields]);
     }
 
     [Fact]

@@ -19,7 +19,7 @@ public class Part010Tests(Host host)
             fields.Add(($"CheckBoxList1${index}", sport));
         if (color != null)
             fields.Add(("RadioButtonList1", color));
-        return await browser.PostBack(Url, await browser.Get(Url), fields.ToArray());
+        return await browser.Submit(Url, fields.ToArray());
     }
 
     private static string Favor(string page) =>

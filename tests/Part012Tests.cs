@@ -9,8 +9,7 @@ public class Part012Tests(Host host)
     private static readonly string HelloTxt = Path.Combine(Host.Root, "012_Borland", "hello.txt");
 
     private static async Task<string> Click(Browser browser, string button, string title = "", string intro = "", string detail = "") =>
-        await browser.PostBack(Url, await browser.Get(Url),
-            ("textTitle", title), ("textIntro", intro), ("textDetail", detail), (button, "x"));
+        await browser.Submit(Url, ("textTitle", title), ("textIntro", intro), ("textDetail", detail), (button, "x"));
 
     [Fact]
     public async Task SaveWritesTheFieldsAndReadFillsThemBack()
