@@ -213,7 +213,7 @@ namespace Borland.Delphi
                 }
                 else if ((Mode & 55218) == 55218)
                 {
-                    t.Writer = new System.IO.StreamWriter(t.Filename, Mode == 55219);
+                    t.Writer = new System.IO.StreamWriter(t.Filename, Mode == 55219, Borland.Delphi.Units.System.AnsiEncoding);
                     t.Reader = null;
                 }
                 // num is never changed from 0 here, so the mode is always recorded whenever the
@@ -227,8 +227,8 @@ namespace Borland.Delphi
         }
         
         /// <summary>
-        /// Close shuts the underlying streams directly, resets the handles, and returns the text to
-        /// mode 55216. It always reports 0, and it is harmless when nothing is open.
+        /// Close shuts the reader's underlying stream and the writer (flushing it), resets the handles,
+        /// and returns the text to mode 55216. It always reports 0, and it is harmless when nothing is open.
         /// </summary>
         public int Close(Text t)
         {
@@ -238,7 +238,7 @@ namespace Borland.Delphi
             }
             if (t.Writer != null)
             {
-                t.Writer.BaseStream.Close();
+                t.Writer.Close();
             }
             t.Reader = null;
             t.Writer = null;

@@ -175,7 +175,7 @@ namespace Borland.Delphi
 				{
 					if ((Mode & 55218) == 55218)
 					{
-						t.Writer = new System.IO.StreamWriter(t.Filename, Mode == 55219);
+						t.Writer = new System.IO.StreamWriter(t.Filename, Mode == 55219, Borland.Delphi.Units.System.AnsiEncoding);
 						t.Reader = null;
 					}
 				}
@@ -194,7 +194,7 @@ namespace Borland.Delphi
 			}
 			if (t.Writer != null)
 			{
-				((System.IO.StreamWriter)t.Writer).BaseStream.Close();
+				((System.IO.StreamWriter)t.Writer).Close();
 			}
 			t.Reader = null;
 			t.Writer = null;

@@ -298,7 +298,7 @@ namespace Borland.Delphi
 				{
 					// Both writing modes share the 55218 bits; 55219 appends to an existing file,
 					// any other matching mode truncates or creates it.
-					t.Writer = new System.IO.StreamWriter(t.Filename, (Mode == 55219));
+					t.Writer = new System.IO.StreamWriter(t.Filename, (Mode == 55219), Borland.Delphi.Units.System.AnsiEncoding);
 					t.Reader = null;
 				}
 
@@ -315,8 +315,8 @@ namespace Borland.Delphi
 
 		public int Close(Text t)
 		{
-			// Only the base streams are closed, so text still buffered in a StreamWriter is not
-			// flushed by this call.
+			// The reader's base stream is closed; the writer is closed itself, which flushes the
+			// text still buffered in it.
 			if(t.Reader != null)
 			{
 				((System.IO.StreamReader) t.Reader).BaseStream.Close();
@@ -324,7 +324,7 @@ namespace Borland.Delphi
 
 			if(t.Writer != null)
 			{
-				((System.IO.StreamWriter) t.Writer).BaseStream.Close();
+				((System.IO.StreamWriter) t.Writer).Close();
 			}
 
 			// Both handles are cleared and the mode goes back to 55216 whether or not a stream was

@@ -34,7 +34,7 @@ namespace Borland.Delphi {
                         case 55218: {
                             // The append flag is true only for 55219. For 55218 the file is
                             // overwritten.
-                            t.Writer = new StreamWriter(t.Filename, (Mode == 55219));
+                            t.Writer = new StreamWriter(t.Filename, (Mode == 55219), Borland.Delphi.Units.System.AnsiEncoding);
                             t.Reader = null;
                             break;
                         }
@@ -51,7 +51,7 @@ namespace Borland.Delphi {
         }
         
         /// <summary>
-        /// Closes the underlying streams, clears both references and resets the mode to 55216.
+        /// Closes the reader's underlying stream and the writer, which flushes it, clears both references and resets the mode to 55216.
         /// Always returns 0.
         /// </summary>
         public int Close(Text t) {
@@ -60,7 +60,7 @@ namespace Borland.Delphi {
                 ((StreamReader)(t.Reader)).BaseStream.Close();
             }
             if ((t.Writer != null)) {
-                ((StreamWriter)(t.Writer)).BaseStream.Close();
+                ((StreamWriter)(t.Writer)).Close();
             }
             t.Reader = null;
             t.Writer = null;

@@ -186,7 +186,7 @@ namespace Borland.Delphi
                 }
                 else if (((Mode & 55218) == 55218))
                 {
-                    t.Writer = new System.IO.StreamWriter(t.Filename, ((Mode == 55219)));
+                    t.Writer = new System.IO.StreamWriter(t.Filename, ((Mode == 55219)), Units.System.AnsiEncoding);
                     t.Reader = null;
                 }
                 if ((e == 0))
@@ -205,7 +205,7 @@ namespace Borland.Delphi
             }
             if ((((System.Object) t.Writer) != null))
             {
-                ((System.IO.StreamWriter) ((System.Object) t.Writer)).BaseStream.Close();
+                ((System.IO.StreamWriter) ((System.Object) t.Writer)).Close();
             }
             t.Reader = null;
             t.Writer = null;

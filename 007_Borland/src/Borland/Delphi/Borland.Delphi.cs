@@ -205,7 +205,7 @@ namespace Borland.Delphi
 				{
 					// Both remaining output modes pass the 55218 bit test; only 55219 appends,
 					// while 55218 truncates the file.
-					t.Writer = new System.IO.StreamWriter(t.Filename, Mode == 55219);
+					t.Writer = new System.IO.StreamWriter(t.Filename, Mode == 55219, Borland.Delphi.Units.System.AnsiEncoding);
 					t.Reader = null;
 				}
 				// e is never changed above, so Mode is always updated once the mode check passes.
@@ -220,15 +220,15 @@ namespace Borland.Delphi
 		public int Close(Borland.Delphi.Text t)
 		{
 			int e;
-			// Only the underlying streams are closed; the reader and writer objects are then
-			// dropped. Closing an already closed record is harmless and still returns 0.
+			// The reader's underlying stream is closed and the writer is closed, which flushes it;
+			// both objects are then dropped. Closing an already closed record is harmless and still returns 0.
 			if(t.Reader != null)
 			{
 				((StreamReader) t.Reader).BaseStream.Close();
 			}
 			if(t.Writer != null)
 			{
-				((StreamWriter) t.Writer).BaseStream.Close();
+				((StreamWriter) t.Writer).Close();
 			}
 			t.Reader = null;
 			t.Writer = null;

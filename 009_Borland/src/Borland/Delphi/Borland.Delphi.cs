@@ -209,7 +209,7 @@ namespace Borland.Delphi
 					// Only the append mode opens the writer to append, and the write mode
 					// truncates the file. The reader is dropped so that only one direction stays
 					// open.
-					t.Writer = new StreamWriter(t.Filename, Mode == 55219);
+					t.Writer = new StreamWriter(t.Filename, Mode == 55219, Borland.Delphi.Units.System.AnsiEncoding);
 					t.Reader = null;
 				}
 				// This is always true, because no branch above sets result. A requested mode that
@@ -224,15 +224,15 @@ namespace Borland.Delphi
 
 		public int Close(Text t)
 		{
-			// Only the underlying stream is closed, not the reader or writer object itself, so a
-			// writer's buffered text is not flushed here.
+			// The reader's underlying stream is closed; the writer itself is closed, so its buffered
+			// text is flushed first.
 			if (t.Reader != null)
 			{
 				((StreamReader)t.Reader).BaseStream.Close();
 			}
 			if (t.Writer != null)
 			{
-				((StreamWriter)t.Writer).BaseStream.Close();
+				((StreamWriter)t.Writer).Close();
 			}
 			t.Reader = null;
 			t.Writer = null;

@@ -240,7 +240,7 @@ namespace Borland.Delphi
                     // passes true for append; other such modes truncate the file.
                     if ((Mode & 55218) == 55218)
                     {
-                        t.Writer = new System.IO.StreamWriter(t.Filename, Mode == 55219);
+                        t.Writer = new System.IO.StreamWriter(t.Filename, Mode == 55219, Borland.Delphi.Units.System.AnsiEncoding);
                         t.Reader = null;
                     }
                 }
@@ -255,8 +255,8 @@ namespace Borland.Delphi
         }
 
         /// <summary>
-        /// Closes the underlying streams directly and then drops both references. Afterwards the
-        /// record is in mode 55216, which Open's range check turns away.
+        /// Closes the reader's underlying stream and the writer, flushing it, and then drops both
+        /// references. Afterwards the record is in mode 55216, which Open's range check turns away.
         /// </summary>
         public int Close(Borland.Delphi.Text t)
         {
@@ -266,7 +266,7 @@ namespace Borland.Delphi
             }
             if (t.Writer != null)
             {
-                ((System.IO.StreamWriter)t.Writer).BaseStream.Close();
+                ((System.IO.StreamWriter)t.Writer).Close();
             }
             t.Reader = null;
             t.Writer = null;

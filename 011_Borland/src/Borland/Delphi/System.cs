@@ -230,7 +230,7 @@ namespace Borland.Delphi
                     {
                         // The second argument appends only for in/out, so plain output truncates
                         // the file. Any existing reader is dropped.
-                        t.Writer = new StreamWriter(t.Filename, Mode == fmInOut);
+                        t.Writer = new StreamWriter(t.Filename, Mode == fmInOut, Units.System.AnsiEncoding);
                         t.Reader = null;
                     }
                 // i is never changed from 0, so the new mode is always recorded and Open always
@@ -243,11 +243,11 @@ namespace Borland.Delphi
 
         public int Close(Text t)
         {
-            // Closes the underlying streams directly, without first flushing the StreamWriter.
+            // Closes the reader's underlying stream, and the StreamWriter itself, which flushes it.
             if (t.Reader != null)
                 ((StreamReader)(t.Reader)).BaseStream.Close();
             if (t.Writer != null)
-                ((StreamWriter)(t.Writer)).BaseStream.Close();
+                ((StreamWriter)(t.Writer)).Close();
             t.Reader = null;
             t.Writer = null;
             // Resetting to the closed mode lets a later Open pass the mode check again.

@@ -195,7 +195,7 @@ namespace Borland.Delphi
                 }
                 else if ((Mode & fmOutput) == fmOutput)
                 {
-                    t.Writer = new StreamWriter(t.Filename, Mode == fmInOut);
+                    t.Writer = new StreamWriter(t.Filename, Mode == fmInOut, Borland.Delphi.Units.System.AnsiEncoding);
                     t.Reader = (TextReader)null;
                 }
                 // result is never changed from 0 above, so the mode is always recorded, even when
@@ -209,12 +209,12 @@ namespace Borland.Delphi
         }
         public int Close(Text t)
         {
-            // Closes the underlying stream without flushing through the writer, so text still
-            // buffered in the StreamWriter is not written by this call.
+            // Closes the reader's underlying stream, and the StreamWriter itself, so text still
+            // buffered in it is written first.
             if (t.Reader != null)
                 ((StreamReader)t.Reader).BaseStream.Close();
             if (t.Writer != null)
-                ((StreamWriter)t.Writer).BaseStream.Close();
+                ((StreamWriter)t.Writer).Close();
             t.Reader = (TextReader)null;
             t.Writer = (TextWriter)null;
             // Marking the record closed makes a later Open take the fmClosed path in the range
