@@ -21,7 +21,7 @@ namespace WebForm1 {
             // MapPath resolves db1.mdb relative to this page's folder, so the database must sit
             // beside the page.
             string strConn = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source="+ Server.MapPath("db1.mdb");
-            System.Data.OleDb.OleDbConnection con = new System.Data.OleDb.OleDbConnection(strConn);
+            using System.Data.OleDb.OleDbConnection con = new System.Data.OleDb.OleDbConnection(strConn);
             con.Open();
             // The connection is already open, so Fill leaves it open and the explicit Close below
             // is still needed.

@@ -31,7 +31,7 @@ namespace WebForm1
             {
                 try
                 {
-                    FileStream fs = new FileStream(base.Server.MapPath
+                    using FileStream fs = new FileStream(base.Server.MapPath
                          ("hello.txt"), FileMode.Create);
                     sw = new StreamWriter(fs);
                     sw.WriteLine(textTitle.Text);
@@ -62,7 +62,7 @@ namespace WebForm1
 
             try
             {
-                FileStream fs = new FileStream(base.Server.MapPath
+                using FileStream fs = new FileStream(base.Server.MapPath
                      ("hello.txt"), FileMode.Open);
                 StreamReader sr = new StreamReader(fs);
                 textTitle.Text = sr.ReadLine();
