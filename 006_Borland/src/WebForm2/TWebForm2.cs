@@ -15,7 +15,7 @@ namespace WebForm2
 
         private void Page_Load(System.Object sender, System.EventArgs e)
         {
-            if ((base.Request.QueryString.Get("username") == "www") && (base.Request.QueryString.Get("password") == "123"))
+            if ((base.Request.Form.Get("username") == System.Web.Configuration.WebConfigurationManager.AppSettings["UserName"]) && (base.Request.Form.Get("password") == System.Web.Configuration.WebConfigurationManager.AppSettings["Password"]))
             {
                 this.Session.Add("user", "www");
             }
@@ -28,8 +28,8 @@ namespace WebForm2
             {
                 try
                 {
-                    FileStream s = new System.IO.FileStream(base.Server.MapPath("www.txt"), System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
-                    StreamReader br = new System.IO.StreamReader(s);
+                    using FileStream s = new System.IO.FileStream(base.Server.MapPath("www.txt"), System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
+                    using StreamReader br = new System.IO.StreamReader(s);
                     String linstr = br.ReadLine();
                     while (!String.IsNullOrEmpty(linstr))
                     {

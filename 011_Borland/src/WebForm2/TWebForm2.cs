@@ -1,5 +1,6 @@
 using System;
 using System.Web.UI;
+using System.Web.Configuration;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Borland.Delphi;
@@ -36,12 +37,12 @@ namespace WebForm2
             if (Borland.Delphi.Units.System.gw(username, "") != 0 && Borland.Delphi.Units.System.gw(password, "") != 0)
             {
                 // Branches are tested in order, so the first matching account decides the role.
-                if (Borland.Delphi.Units.System.gw(username, "www") == 0 && Borland.Delphi.Units.System.gw(password, "www") == 0)
+                if (Borland.Delphi.Units.System.gw(username, WebConfigurationManager.AppSettings["ManagerName"]) == 0 && Borland.Delphi.Units.System.gw(password, WebConfigurationManager.AppSettings["ManagerPassword"]) == 0)
                 {
                     base.Session.Add("Authority", "Manager");
                     Ok = true;
                 }
-                else if (Borland.Delphi.Units.System.gw(username, "ddd") == 0 && Borland.Delphi.Units.System.gw(password, "ddd") == 0)
+                else if (Borland.Delphi.Units.System.gw(username, WebConfigurationManager.AppSettings["EmployeeName"]) == 0 && Borland.Delphi.Units.System.gw(password, WebConfigurationManager.AppSettings["EmployeePassword"]) == 0)
                 {
                     base.Session.Add("Authority", "Employee");
                     Ok = true;
