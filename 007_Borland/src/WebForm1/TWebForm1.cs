@@ -8,8 +8,6 @@ using System.Web.UI.HtmlControls;
 using Borland.Delphi;
 using Borland.Delphi.Units;
 using WebForm1.Units;
-using TUnitName=Borland.Delphi.TUnitName;
-using TMethodAttribute = Borland.Delphi.TMethodAttribute;
 
 namespace WebForm1
 {
@@ -23,27 +21,27 @@ namespace WebForm1
 
 		#region Components to be managed my Delphi for Dot Net Designer 
 
-		/*IDEFIX*/protected System.Web.UI.WebControls.TextBox textUserName;
-		/*IDEFIX*/protected System.Web.UI.WebControls.Button btnUserName;
-		/*IDEFIX*/protected System.Web.UI.WebControls.RequiredFieldValidator validateUseName;
-		/*IDEFIX*/protected System.Web.UI.WebControls.TextBox textAge;
-		/*IDEFIX*/protected System.Web.UI.WebControls.Button btnAge;
-		/*IDEFIX*/protected System.Web.UI.WebControls.RangeValidator validateAge;
-		/*IDEFIX*/protected System.Web.UI.WebControls.TextBox textpwdVerify;
-		/*IDEFIX*/protected System.Web.UI.WebControls.Button btnPwd;
-		/*IDEFIX*/protected System.Web.UI.WebControls.CompareValidator validatePwd;
-		/*IDEFIX*/protected System.Web.UI.WebControls.TextBox textpwd;
-		/*IDEFIX*/protected System.Web.UI.WebControls.TextBox textEmail;
-		/*IDEFIX*/protected System.Web.UI.WebControls.RegularExpressionValidator validateEmail;
-		/*IDEFIX*/protected System.Web.UI.WebControls.Button btnEmail;
-		/*IDEFIX*/protected System.Web.UI.WebControls.ValidationSummary validateSum;
-		/*IDEFIX*/protected System.Web.UI.WebControls.Button btnSubmit;
-		/*IDEFIX*/protected System.Web.UI.WebControls.Label Label7;
-		/*IDEFIX*/protected System.Web.UI.WebControls.Label Label1;
-		/*IDEFIX*/protected System.Web.UI.WebControls.Label Label3;
-		/*IDEFIX*/protected System.Web.UI.WebControls.Label Label2;
-		/*IDEFIX*/protected System.Web.UI.WebControls.Label Label4;
-		/*IDEFIX*/protected System.Web.UI.WebControls.Label Label5;
+		protected System.Web.UI.WebControls.TextBox textUserName;
+		protected System.Web.UI.WebControls.Button btnUserName;
+		protected System.Web.UI.WebControls.RequiredFieldValidator validateUseName;
+		protected System.Web.UI.WebControls.TextBox textAge;
+		protected System.Web.UI.WebControls.Button btnAge;
+		protected System.Web.UI.WebControls.RangeValidator validateAge;
+		protected System.Web.UI.WebControls.TextBox textpwdVerify;
+		protected System.Web.UI.WebControls.Button btnPwd;
+		protected System.Web.UI.WebControls.CompareValidator validatePwd;
+		protected System.Web.UI.WebControls.TextBox textpwd;
+		protected System.Web.UI.WebControls.TextBox textEmail;
+		protected System.Web.UI.WebControls.RegularExpressionValidator validateEmail;
+		protected System.Web.UI.WebControls.Button btnEmail;
+		protected System.Web.UI.WebControls.ValidationSummary validateSum;
+		protected System.Web.UI.WebControls.Button btnSubmit;
+		protected System.Web.UI.WebControls.Label Label7;
+		protected System.Web.UI.WebControls.Label Label1;
+		protected System.Web.UI.WebControls.Label Label3;
+		protected System.Web.UI.WebControls.Label Label2;
+		protected System.Web.UI.WebControls.Label Label4;
+		protected System.Web.UI.WebControls.Label Label5;
 		#endregion
 
 		/// <summary>
@@ -76,9 +74,9 @@ namespace WebForm1
 
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public new class TWebForm1MetaClass : Borland.Delphi.a
+		public class TWebForm1MetaClass : Borland.Delphi.a
 		{
-			public new static TWebForm1.TWebForm1MetaClass Instance;
+			public static TWebForm1.TWebForm1MetaClass Instance;
 			// Constructor 
 			public TWebForm1MetaClass() : base() { FInstanceTypeHandle = typeof(TWebForm1).TypeHandle; }
 			

@@ -3,6 +3,16 @@ using System;
 namespace Borland.Delphi
 {
     /// <summary>
+    /// Marks a type with the name of the Delphi unit that declares it.
+    /// </summary>
+    public class TUnitNameAttribute : Attribute
+    {
+        public TUnitNameAttribute(string UnitName)
+        {
+        }
+    }
+
+    /// <summary>
     /// Marks a static class method that takes its class reference as Self.
     /// </summary>
     public class TMethodAttribute : Attribute

@@ -3,8 +3,6 @@ using System.IO;
 using System.Reflection;
 using Borland.Delphi;
 using Borland.Delphi.Units;
-using TMethodAttribute = Borland.Delphi.TMethodAttribute;
-using TUnitName=Borland.Delphi.TUnitName;
 
 namespace Borland.Delphi
 {
@@ -23,12 +21,12 @@ namespace Borland.Delphi
 
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public new class EDiskFullMetaClass : ERuntimeError.aw
+		public class EDiskFullMetaClass : ERuntimeError.aw
 		{
 			/// <summary>
 			/// Single shared metaclass object, set once by the static constructor below.
 			/// </summary>
-			public new static EDiskFull.EDiskFullMetaClass Instance;
+			public static EDiskFull.EDiskFullMetaClass Instance;
 			// Constructor 
 			public EDiskFullMetaClass() : base() { FInstanceTypeHandle = typeof(EDiskFull).TypeHandle; FClassParent = ERuntimeError.aw.dg; }
 			
@@ -86,9 +84,9 @@ namespace Borland.Delphi
 
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public new class EInvalidInputMetaClass : ERuntimeError.aw
+		public class EInvalidInputMetaClass : ERuntimeError.aw
 		{
-			public new static EInvalidInput.EInvalidInputMetaClass Instance;
+			public static EInvalidInput.EInvalidInputMetaClass Instance;
 			// Constructor 
 			public EInvalidInputMetaClass() : base() { FInstanceTypeHandle = typeof(EInvalidInput).TypeHandle; FClassParent = ERuntimeError.aw.dg; }
 			
@@ -138,9 +136,9 @@ namespace Borland.Delphi
 
 		[System.CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
-		public new class EClassDelegatorErrorMetaClass : a
+		public class EClassDelegatorErrorMetaClass : a
 		{
-			public new static EClassDelegatorError.EClassDelegatorErrorMetaClass Instance;
+			public static EClassDelegatorError.EClassDelegatorErrorMetaClass Instance;
 			// Constructor 
 			public EClassDelegatorErrorMetaClass() : base() { FInstanceTypeHandle = typeof(EClassDelegatorError).TypeHandle; }
 			
@@ -314,7 +312,7 @@ namespace Borland.Delphi
 		[System.Runtime.InteropServices.ComVisible(false)]
 		protected internal class TextDeviceMetaClass : Borland.Delphi.a
 		{
-			public new static TextDevice.TextDeviceMetaClass Instance;
+			public static TextDevice.TextDeviceMetaClass Instance;
 			// Constructor 
 			public TextDeviceMetaClass() : base() { FInstanceTypeHandle = typeof(TextDevice).TypeHandle; }
 			
@@ -325,7 +323,7 @@ namespace Borland.Delphi
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TextDevice).TypeHandle);
 			}
 			
-			public new virtual object CreateInstance()
+			public virtual object CreateInstance()
 			{
 				object e = new TextDevice();
 				return e;
