@@ -24,7 +24,7 @@ namespace WebForm1
 			}
 			public virtual object CreateInstance()
 			{
-				return (object) new TWebForm1();
+				return new TWebForm1();
 			}
 		}
 

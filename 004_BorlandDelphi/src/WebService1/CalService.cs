@@ -149,8 +149,7 @@ namespace WebService1
             
             public virtual object CreateInstance()
             {
-                object e = new CalService();
-                return e;
+                return new CalService();
             }
         }
     }

@@ -65,10 +65,7 @@ namespace WebForm1 {
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object Result;
-                TWebForm1 temp_1 = new TWebForm1();
-                Result = temp_1;
-                return Result;
+                return new TWebForm1();
             }
         }
     }

@@ -46,9 +46,7 @@ namespace WebForm1
             }
             public virtual object CreateInstance()
             {
-                object e;
-                e = new TWebForm1();
-                return e;
+                return new TWebForm1();
             }
         } //WebForm1.TWebForm1.TWebForm1Metaclass
     } //WebForm1.TWebForm1

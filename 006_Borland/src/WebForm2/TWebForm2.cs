@@ -76,9 +76,7 @@ namespace WebForm2
             }
             public virtual object CreateInstance()
             {
-                object e;
-                e = new TWebForm2();
-                return e;
+                return new TWebForm2();
             }
         } //WebForm2.TWebForm2.TWebForm2Metaclass
     } //WebForm2.TWebForm2

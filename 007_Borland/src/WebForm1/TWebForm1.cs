@@ -94,8 +94,7 @@ namespace WebForm1
 			/// </summary>
 			public virtual object CreateInstance()
 			{
-				object e = new TWebForm1();
-				return e;
+				return new TWebForm1();
 			}
 		}
 

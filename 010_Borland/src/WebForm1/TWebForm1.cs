@@ -137,8 +137,7 @@ namespace WebForm1
 
             public virtual object __n44d8890f883820620ec58307()
             {
-                object o = new TWebForm1();
-                return o;
+                return new TWebForm1();
             }
         }
 

@@ -114,7 +114,7 @@ namespace WebForm1
             }
             public virtual object __n44d8890f883820620ec58307()
             {
-                return (object)new TWebForm1();
+                return new TWebForm1();
             }
         }
     }

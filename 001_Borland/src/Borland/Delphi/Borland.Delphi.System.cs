@@ -199,8 +199,7 @@ namespace Borland.Delphi
 			t.Reader = null;
 			t.Writer = null;
 			t.Mode = 55216;
-			int result = 0;
-			return result;
+			return 0;
 		}
 
 		[return: TAliasType(typeof(ClassReference))]

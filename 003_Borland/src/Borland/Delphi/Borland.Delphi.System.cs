@@ -29,17 +29,17 @@ namespace Borland.Delphi
 			}
 			public virtual object CreateInstance()
 			{
-				return (object) new EClassDelegatorError();
+				return new EClassDelegatorError();
 			}
 
 			public virtual object CreateInstance(System.String message)
 			{
-				return (object) new EClassDelegatorError(message);
+				return new EClassDelegatorError(message);
 			}
 
 			public virtual object CreateInstance(System.String message, System.Exception innerException)
 			{
-				return (object) new EClassDelegatorError(message, innerException);
+				return new EClassDelegatorError(message, innerException);
 			}
 		}
 
@@ -111,17 +111,17 @@ namespace Borland.Delphi
 			/// </summary>
 			public override object CreateInstance()
 			{
-				return (object) new EDiskFull();
+				return new EDiskFull();
 			}
 
 			public override object CreateInstance(System.String message)
 			{
-				return (object) new EDiskFull(message);
+				return new EDiskFull(message);
 			}
 
 			public override object CreateInstance(System.String message, System.Exception innerException)
 			{
-				return (object) new EDiskFull(message, innerException);
+				return new EDiskFull(message, innerException);
 			}
 		}
 
@@ -187,17 +187,17 @@ namespace Borland.Delphi
 			/// </summary>
 			public override object CreateInstance()
 			{
-				return (object) new EInvalidInput();
+				return new EInvalidInput();
 			}
 
 			public override object CreateInstance(System.String message)
 			{
-				return (object) new EInvalidInput(message);
+				return new EInvalidInput(message);
 			}
 
 			public override object CreateInstance(System.String message, System.Exception innerException)
 			{
-				return (object) new EInvalidInput(message, innerException);
+				return new EInvalidInput(message, innerException);
 			}
 		}
 
@@ -262,7 +262,7 @@ namespace Borland.Delphi
 			}
 			public virtual object CreateInstance()
 			{
-				return (object) new TextDeviceFactory();
+				return new TextDeviceFactory();
 			}
 		}
 
@@ -332,8 +332,7 @@ namespace Borland.Delphi
 			t.Reader = null;
 			t.Writer = null;
 			t.Mode = 55216;
-			int result = 0;
-			return result;
+			return 0;
 		}
 
 		/// <summary>

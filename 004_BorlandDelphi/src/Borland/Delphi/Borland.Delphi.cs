@@ -56,20 +56,17 @@ namespace Borland.Delphi
 	        
             public override object CreateInstance()
 			{
-				object e = new EDiskFull();
-				return e;
+				return new EDiskFull();
 			}
 	        
             public override object CreateInstance(string message)
 			{
-				object e = new EDiskFull(message);
-				return e;
+				return new EDiskFull(message);
 			}
 	        
             public override object CreateInstance(string message, Exception innerException)
 			{
-				object e = new EDiskFull(message, innerException);
-				return e;
+				return new EDiskFull(message, innerException);
 			}
 		}
 	}
@@ -113,20 +110,17 @@ namespace Borland.Delphi
 	        
             public override object CreateInstance()
 			{
-				object e = new EInvalidInput();
-				return e;
+				return new EInvalidInput();
 			}
 	        
             public override object CreateInstance(string message)
 			{
-				object e = new EInvalidInput(message);
-				return e;
+				return new EInvalidInput(message);
 			}
 	        
             public override object CreateInstance(string message, Exception innerException)
 			{
-				object e = new EInvalidInput(message, innerException);
-				return e;
+				return new EInvalidInput(message, innerException);
 			}
 		}
 	}
@@ -169,20 +163,17 @@ namespace Borland.Delphi
             
             public virtual object CreateInstance()
             {
-                object e = new EClassDelegatorError();
-                return e;
+                return new EClassDelegatorError();
             }
             
             public virtual object CreateInstance(string message)
             {
-                object e = new EClassDelegatorError(message);
-                return e;
+                return new EClassDelegatorError(message);
             }
             
             public virtual object CreateInstance(string message, Exception innerException)
             {
-                object e = new EClassDelegatorError(message, innerException);
-                return e;
+                return new EClassDelegatorError(message, innerException);
             }
         }
     }
@@ -236,8 +227,7 @@ namespace Borland.Delphi
             t.Reader = null;
             t.Writer = null;
             t.Mode = 55216;
-            int num = 0;
-            return num;
+            return 0;
         }
         
         static TextFileDevice()
@@ -331,8 +321,7 @@ namespace Borland.Delphi
             
             public virtual object CreateInstance()
             {
-                object e = new TextFileDevice();
-                return e;
+                return new TextFileDevice();
             }
         }
     }

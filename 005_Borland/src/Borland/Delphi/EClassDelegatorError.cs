@@ -53,24 +53,15 @@ namespace Borland.Delphi {
             /// returns a new EClassDelegatorError from the matching constructor.
             /// </summary>
             public virtual object __n44d8890f883820620ec58307() {
-                object Result;
-                EClassDelegatorError temp_1 = new EClassDelegatorError();
-                Result = temp_1;
-                return Result;
+                return new EClassDelegatorError();
             }
             
             public virtual object __n44d8890f883820620ec58307(string message) {
-                object Result;
-                EClassDelegatorError temp_2 = new EClassDelegatorError(message);
-                Result = temp_2;
-                return Result;
+                return new EClassDelegatorError(message);
             }
             
             public virtual object __n44d8890f883820620ec58307(string message, Exception innerException) {
-                object Result;
-                EClassDelegatorError temp_3 = new EClassDelegatorError(message, innerException);
-                Result = temp_3;
-                return Result;
+                return new EClassDelegatorError(message, innerException);
             }
         }
     }

@@ -54,24 +54,15 @@ namespace Borland.Delphi {
             /// creation by class reference mirrors direct construction.
             /// </summary>
             public override object __n44d8890f883820620ec58307() {
-                object Result;
-                EDiskFull temp_1 = new EDiskFull();
-                Result = temp_1;
-                return Result;
+                return new EDiskFull();
             }
             
             public override object __n44d8890f883820620ec58307(string message) {
-                object Result;
-                EDiskFull temp_2 = new EDiskFull(message);
-                Result = temp_2;
-                return Result;
+                return new EDiskFull(message);
             }
             
             public override object __n44d8890f883820620ec58307(string message, Exception innerException) {
-                object Result;
-                EDiskFull temp_3 = new EDiskFull(message, innerException);
-                Result = temp_3;
-                return Result;
+                return new EDiskFull(message, innerException);
             }
         }
     }

@@ -53,24 +53,15 @@ namespace Borland.Delphi {
             /// same parameters.
             /// </summary>
             public override object __n44d8890f883820620ec58307() {
-                object Result;
-                EInvalidInput temp_1 = new EInvalidInput();
-                Result = temp_1;
-                return Result;
+                return new EInvalidInput();
             }
             
             public override object __n44d8890f883820620ec58307(string message) {
-                object Result;
-                EInvalidInput temp_2 = new EInvalidInput(message);
-                Result = temp_2;
-                return Result;
+                return new EInvalidInput(message);
             }
             
             public override object __n44d8890f883820620ec58307(string message, Exception innerException) {
-                object Result;
-                EInvalidInput temp_3 = new EInvalidInput(message, innerException);
-                Result = temp_3;
-                return Result;
+                return new EInvalidInput(message, innerException);
             }
         }
     }

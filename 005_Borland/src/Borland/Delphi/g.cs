@@ -13,9 +13,7 @@ namespace Borland.Delphi {
         /// currently one of the three listed values.
         /// </summary>
         public int Open(Text t, ushort Mode) {
-            int Result;
-            int temp0 = 0;
-            Result = temp0;
+            int Result = 0;
             switch (t.Mode) {
                 case 55217:
                 case 55218:
@@ -55,7 +53,6 @@ namespace Borland.Delphi {
         /// Always returns 0.
         /// </summary>
         public int Close(Text t) {
-            int Result;
             if ((t.Reader != null)) {
                 ((StreamReader)(t.Reader)).BaseStream.Close();
             }
@@ -65,9 +62,7 @@ namespace Borland.Delphi {
             t.Reader = null;
             t.Writer = null;
             t.Mode = 55216;
-            int temp6 = 0;
-            Result = temp6;
-            return Result;
+            return 0;
         }
         
         public g() {
@@ -84,58 +79,42 @@ namespace Borland.Delphi {
         
         [TMethodAttribute(4)]
         public static string ClassName(g.bh Self) {
-            string Result;
-            Result = TObjectHelper.ClassName(Self);
-            return Result;
+            return TObjectHelper.ClassName(Self);
         }
         
         [TMethodAttribute(4)]
         public static bool ClassNameIs(g.bh Self, [In()] string Name) {
-            bool Result;
-            Result = TObjectHelper.ClassNameIs(Self, Name);
-            return Result;
+            return TObjectHelper.ClassNameIs(Self, Name);
         }
         
         [TMethodAttribute(4)]
         [return: TAliasType(typeof(a))]
         public static a ClassParent(g.bh Self) {
-            a Result;
-            Result = TObjectHelper.ClassParent(Self);
-            return Result;
+            return TObjectHelper.ClassParent(Self);
         }
         
         [TMethodAttribute(4)]
         public static System.Type ClassInfo(g.bh Self) {
-            System.Type Result;
-            Result = TObjectHelper.ClassInfo(Self);
-            return Result;
+            return TObjectHelper.ClassInfo(Self);
         }
         
         [TMethodAttribute(4)]
         public static bool InheritsFrom(g.bh Self, a AClass) {
-            bool Result;
-            Result = TObjectHelper.InheritsFrom(Self, AClass);
-            return Result;
+            return TObjectHelper.InheritsFrom(Self, AClass);
         }
         
         [TMethodAttribute(4)]
         public static MemberInfo MethodAddress(g.bh Self, [In()] string AName) {
-            MemberInfo Result;
-            Result = TObjectHelper.MethodAddress(Self, AName);
-            return Result;
+            return TObjectHelper.MethodAddress(Self, AName);
         }
         
         [TMethodAttribute(4)]
         public static string MethodName(g.bh Self, MemberInfo ACode) {
-            string Result;
-            Result = TObjectHelper.MethodName(Self, ACode);
-            return Result;
+            return TObjectHelper.MethodName(Self, ACode);
         }
         
         public object FieldAddress([In()] string AName) {
-            object Result;
-            Result = TObjectHelper.FieldAddress(this, AName);
-            return Result;
+            return TObjectHelper.FieldAddress(this, AName);
         }
         
         public void Dispatch(ref object Message) {
@@ -168,10 +147,7 @@ namespace Borland.Delphi {
             }
             
             public virtual object __n44d8890f883820620ec58307() {
-                object Result;
-                g temp_1 = new g();
-                Result = temp_1;
-                return Result;
+                return new g();
             }
         }
     }

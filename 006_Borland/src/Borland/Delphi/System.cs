@@ -41,21 +41,15 @@ namespace Borland.Delphi
             }
             public override object CreateInstance()
             {
-                object e;
-                e = new EDiskFull();
-                return e;
+                return new EDiskFull();
             }
             public override object CreateInstance(System.String message)
             {
-                object e;
-                e = new EDiskFull(message);
-                return e;
+                return new EDiskFull(message);
             }
             public override object CreateInstance(System.String message, Exception innerException)
             {
-                object e;
-                e = new EDiskFull(message, innerException);
-                return e;
+                return new EDiskFull(message, innerException);
             }
         } //Borland.Delphi.EDiskFull.EDiskFullMetaclass
     } //Borland.Delphi.EDiskFull
@@ -97,21 +91,15 @@ namespace Borland.Delphi
             }
             public override object CreateInstance()
             {
-                object e;
-                e = new EInvalidInput();
-                return e;
+                return new EInvalidInput();
             }
             public override object CreateInstance(System.String message)
             {
-                object e;
-                e = new EInvalidInput(message);
-                return e;
+                return new EInvalidInput(message);
             }
             public override object CreateInstance(System.String message, Exception innerException)
             {
-                object e;
-                e = new EInvalidInput(message, innerException);
-                return e;
+                return new EInvalidInput(message, innerException);
             }
         } //Borland.Delphi.EInvalidInput.EInvalidInputMetaclass
     } //Borland.Delphi.EInvalidInput
@@ -152,21 +140,15 @@ namespace Borland.Delphi
             }
             public virtual object CreateInstance()
             {
-                object e;
-                e = new EClassDelegatorError();
-                return e;
+                return new EClassDelegatorError();
             }
             public virtual object CreateInstance(System.String message)
             {
-                object e;
-                e = new EClassDelegatorError(message);
-                return e;
+                return new EClassDelegatorError(message);
             }
             public virtual object CreateInstance(System.String message, Exception innerException)
             {
-                object e;
-                e = new EClassDelegatorError(message, innerException);
-                return e;
+                return new EClassDelegatorError(message, innerException);
             }
         } //Borland.Delphi.EClassDelegatorError.EClassDelegatorErrorMetaclass
     } //Borland.Delphi.EClassDelegatorError
@@ -198,7 +180,6 @@ namespace Borland.Delphi
         } //Borland.Delphi.TextDeviceFactory.Open
         public int Close(Text t)
         {
-            int e;
             if ((((System.Object) t.Reader) != null))
             {
                 ((System.IO.StreamReader) ((System.Object) t.Reader)).BaseStream.Close();
@@ -210,8 +191,7 @@ namespace Borland.Delphi
             t.Reader = null;
             t.Writer = null;
             t.Mode = 55216;
-            e = 0;
-            return e;
+            return 0;
         } //Borland.Delphi.TextDeviceFactory.Close
         static TextDeviceFactory()
         {
@@ -234,9 +214,7 @@ namespace Borland.Delphi
             }
             public virtual object CreateInstance()
             {
-                object e;
-                e = new TextDeviceFactory();
-                return e;
+                return new TextDeviceFactory();
             }
         } //Borland.Delphi.TextDeviceFactory.TextDeviceFactoryMetaclass
     } //Borland.Delphi.TextDeviceFactory

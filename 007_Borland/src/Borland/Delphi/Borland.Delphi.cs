@@ -47,20 +47,17 @@ namespace Borland.Delphi
 			/// </summary>
 			public override object CreateInstance()
 			{
-				object e = new EDiskFull();
-				return e;
+				return new EDiskFull();
 			}
 
 			public override object CreateInstance(string message)
 			{
-				object e = new EDiskFull(message);
-				return e;
+				return new EDiskFull(message);
 			}
 
 			public override object CreateInstance(string message, Exception innerException)
 			{
-				object e = new EDiskFull(message, innerException);
-				return e;
+				return new EDiskFull(message, innerException);
 			}
 		}
 
@@ -99,20 +96,17 @@ namespace Borland.Delphi
 			
 			public override object CreateInstance()
 			{
-				object e = new EInvalidInput();
-				return e;
+				return new EInvalidInput();
 			}
 
 			public override object CreateInstance(string message)
 			{
-				object e = new EInvalidInput(message);
-				return e;
+				return new EInvalidInput(message);
 			}
 
 			public override object CreateInstance(string message, Exception innerException)
 			{
-				object e = new EInvalidInput(message, innerException);
-				return e;
+				return new EInvalidInput(message, innerException);
 			}
 		}
 
@@ -151,20 +145,17 @@ namespace Borland.Delphi
 			
 			public virtual object CreateInstance()
 			{
-				object e = new EClassDelegatorError();
-				return e;
+				return new EClassDelegatorError();
 			}
 
 			public virtual object CreateInstance(string message)
 			{
-				object e = new EClassDelegatorError(message);
-				return e;
+				return new EClassDelegatorError(message);
 			}
 
 			public virtual object CreateInstance(string message, Exception innerException)
 			{
-				object e = new EClassDelegatorError(message, innerException);
-				return e;
+				return new EClassDelegatorError(message, innerException);
 			}
 		}
 
@@ -217,7 +208,6 @@ namespace Borland.Delphi
 
 		public int Close(Borland.Delphi.Text t)
 		{
-			int e;
 			// The reader's underlying stream is closed and the writer is closed, which flushes it;
 			// both objects are then dropped. Closing an already closed record is harmless and still returns 0.
 			if(t.Reader != null)
@@ -233,8 +223,7 @@ namespace Borland.Delphi
 			// Mode 55216 marks the record as closed, which is why Open accepts it as a starting
 			// state.
 			t.Mode = 55216;
-			e = 0;
-			return e;
+			return 0;
 		}
 		
 		public TextDevice() : base() {}
@@ -325,8 +314,7 @@ namespace Borland.Delphi
 			
 			public virtual object CreateInstance()
 			{
-				object e = new TextDevice();
-				return e;
+				return new TextDevice();
 			}
 		}
 	}

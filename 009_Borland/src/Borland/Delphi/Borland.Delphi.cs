@@ -239,8 +239,7 @@ namespace Borland.Delphi
 			// This resets the file to the closed mode, which the range test in Open accepts for a
 			// later reopen. Close never fails and always returns 0.
 			t.Mode = 55216;
-			int result = 0;
-			return result;
+			return 0;
 		}
 
 		[ComVisible(false), CLSCompliant(false)]

@@ -64,20 +64,17 @@ namespace Borland.Delphi
             /// </summary>
             public override object __n44d8890f883820620ec58307()
             {
-                object o = new EDiskFull();
-                return o;
+                return new EDiskFull();
             }
 
             public override object __n44d8890f883820620ec58307(string message)
             {
-                object o = new EDiskFull(message);
-                return o;
+                return new EDiskFull(message);
             }
 
             public override object __n44d8890f883820620ec58307(string message, Exception innerException)
             {
-                object o = new EDiskFull(message, innerException);
-                return o;
+                return new EDiskFull(message, innerException);
             }
         }
 
@@ -130,20 +127,17 @@ namespace Borland.Delphi
 
             public override object __n44d8890f883820620ec58307()
             {
-                object o = new EInvalidInput();
-                return o;
+                return new EInvalidInput();
             }
 
             public override object __n44d8890f883820620ec58307(string message)
             {
-                object o = new EInvalidInput(message);
-                return o;
+                return new EInvalidInput(message);
             }
 
             public override object __n44d8890f883820620ec58307(string message, Exception innerException)
             {
-                object o = new EInvalidInput(message, innerException);
-                return o;
+                return new EInvalidInput(message, innerException);
             }
         }
 
@@ -195,20 +189,17 @@ namespace Borland.Delphi
 
             public virtual object __n44d8890f883820620ec58307()
             {
-                object o = new EClassDelegatorError();
-                return o;
+                return new EClassDelegatorError();
             }
 
             public virtual object __n44d8890f883820620ec58307(string message)
             {
-                object o = new EClassDelegatorError(message);
-                return o;
+                return new EClassDelegatorError(message);
             }
 
             public virtual object __n44d8890f883820620ec58307(string message, Exception innerException)
             {
-                object o = new EClassDelegatorError(message, innerException);
-                return o;
+                return new EClassDelegatorError(message, innerException);
             }
         }
 
@@ -271,8 +262,7 @@ namespace Borland.Delphi
             t.Reader = null;
             t.Writer = null;
             t.Mode = 55216;
-            int result = 0;
-            return result;
+            return 0;
         }
 
         public g()
@@ -372,8 +362,7 @@ namespace Borland.Delphi
 
             public virtual object __n44d8890f883820620ec58307()
             {
-                object o = new g();
-                return o;
+                return new g();
             }
         }
 

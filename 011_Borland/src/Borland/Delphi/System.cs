@@ -252,8 +252,7 @@ namespace Borland.Delphi
             t.Writer = null;
             // Resetting to the closed mode lets a later Open pass the mode check again.
             t.Mode = fmClosed;
-            int i = 0;
-            return i;
+            return 0;
         }
 
         [ComVisible(false)]

@@ -57,15 +57,15 @@ namespace Borland.Delphi
             /// </summary>
             public override object __n44d8890f883820620ec58307()
             {
-                return (object)new EDiskFull();
+                return new EDiskFull();
             }
             public override object __n44d8890f883820620ec58307(string message)
             {
-                return (object)new EDiskFull(message);
+                return new EDiskFull(message);
             }
             public override object __n44d8890f883820620ec58307(string message, Exception innerException)
             {
-                return (object)new EDiskFull(message, innerException);
+                return new EDiskFull(message, innerException);
             }
         }
     }
@@ -109,15 +109,15 @@ namespace Borland.Delphi
             }
             public override object __n44d8890f883820620ec58307()
             {
-                return (object)new EInvalidInput();
+                return new EInvalidInput();
             }
             public override object __n44d8890f883820620ec58307(string message)
             {
-                return (object)new EInvalidInput(message);
+                return new EInvalidInput(message);
             }
             public override object __n44d8890f883820620ec58307(string message, Exception innerException)
             {
-                return (object)new EInvalidInput(message, innerException);
+                return new EInvalidInput(message, innerException);
             }
         }
     }
@@ -156,15 +156,15 @@ namespace Borland.Delphi
             }
             public virtual object __n44d8890f883820620ec58307()
             {
-                return (object)new EClassDelegatorError();
+                return new EClassDelegatorError();
             }
             public virtual object __n44d8890f883820620ec58307(string message)
             {
-                return (object)new EClassDelegatorError(message);
+                return new EClassDelegatorError(message);
             }
             public virtual object __n44d8890f883820620ec58307(string message, Exception innerException)
             {
-                return (object)new EClassDelegatorError(message, innerException);
+                return new EClassDelegatorError(message, innerException);
             }
         }
     }
@@ -220,8 +220,7 @@ namespace Borland.Delphi
             // Marking the record closed makes a later Open take the fmClosed path in the range
             // check above.
             t.Mode = fmClosed;
-            int result = 0;
-            return result;
+            return 0;
         }
         public g()
             : base()
@@ -306,7 +305,7 @@ namespace Borland.Delphi
             }
             public virtual object __n44d8890f883820620ec58307()
             {
-                return (object)new g();
+                return new g();
             }
         }
     }
