@@ -34,7 +34,7 @@ namespace WebForm1
 		private void btnConfirm_Click(object sender, EventArgs e)
 		{
 			this.showLabel.Text = "";
-			if (this.Session[0].Equals((object)("Manager")))
+			if (this.Session[0].Equals("Manager"))
 			{
 				this.showLabel.Text = "You are manager! You session is still alive!";
 			}
@@ -48,46 +48,46 @@ namespace WebForm1
 			this.btnConfirm.Enabled = false;
 			if (this.IsPostBack)
 			{
-				string @string = this.Request.Form.Get((string)("textUsername"));
-				string string2 = this.Request.Form.Get((string)("textPassword"));
-				string str = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + this.Server.MapPath((string)("db1.mdb"));
-				this.Conn = new System.Data.OleDb.OleDbConnection(str);
+				string username = this.Request.Form.Get("textUsername");
+				string password = this.Request.Form.Get("textPassword");
+				string strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + this.Server.MapPath("db1.mdb");
+				this.Conn = new System.Data.OleDb.OleDbConnection(strConn);
 				this.Conn.Open();
 				this.OleCom = new System.Data.OleDb.OleDbCommand();
 				this.OleCom.Connection = this.Conn;
 				this.OleCom.CommandText = "select * from usr where Name=?";
-				this.OleCom.Parameters.Add(new System.Data.OleDb.OleDbParameter("Name", (object)(@string == null ? "" : @string)));
-				this.Reader = this.OleCom.ExecuteReader((System.Data.CommandBehavior)(System.Data.CommandBehavior.SingleResult));
+				this.OleCom.Parameters.Add(new System.Data.OleDb.OleDbParameter("Name", username == null ? "" : username));
+				this.Reader = this.OleCom.ExecuteReader(System.Data.CommandBehavior.SingleResult);
 				if (this.Reader.Read())
 				{
-					if (!Reader["Password"].Equals((object)(string2)))
+					if (!Reader["Password"].Equals(password))
 					{
-						this.Response.Write((string)("密码不正确！"));
+						this.Response.Write("密码不正确！");
 						this.Conn.Close();
 						return;
 					}
-					if (Reader["Role"].Equals((object)("manager")))
+					if (Reader["Role"].Equals("manager"))
 					{
-						this.Session.Add((string)("Authority"), (object)("Manager"));
+						this.Session.Add("Authority", "Manager");
 					}
 					else
 					{
-						this.Session.Add((string)("Authority"), (object)("Employee"));
+						this.Session.Add("Authority", "Employee");
 					}
 				}
 				else
 				{
-					this.Response.Write((string)("不存在此用户！"));
+					this.Response.Write("不存在此用户！");
 					this.Conn.Close();
 					return;
 				}
-				if (this.Session[0].Equals((object)("Manager")))
+				if (this.Session[0].Equals("Manager"))
 				{
-					this.Response.Write((string)("You are manager!"));
+					this.Response.Write("You are manager!");
 				}
 				else
 				{
-					this.Response.Write((string)("You are Employee!"));
+					this.Response.Write("You are Employee!");
 				}
 				TObjectHelper.Free(this.OleCom);
 				this.Conn.Close();

@@ -70,8 +70,7 @@ namespace WebForm1
 			// The default greeting covers hours 18 through 4, which match no case below.
 			System.String msgHello = "晚上好";
 			System.DateTime currentTime = DateTime.Now;
-			// DateTime.Hour is always in 0 to 23, so the Int16 cast cannot overflow.
-			System.Int16 hour = (System.Int16) currentTime.Hour;
+			int hour = currentTime.Hour;
 			switch(hour)
 			{
 				case 5:

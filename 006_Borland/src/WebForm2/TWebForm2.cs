@@ -24,7 +24,7 @@ namespace WebForm2
                 base.Response.Write("Invalid username or password!");
                 return;
             }
-            if (((System.Object) this.Session[0]).Equals(((System.Object) "www")))
+            if (this.Session[0].Equals("www"))
             {
                 try
                 {

@@ -40,7 +40,7 @@ namespace WebForm1
             // The expiry is 30 days from the server's local clock. The browser keeps the cookie
             // until then rather than dropping it at session end.
             Cookies.Expires = System.DateTime.Now.AddDays(30.0);
-            upperBound = ((System.Web.UI.WebControls.ListControl)CheckBoxList1).Items.Count - 1;
+            upperBound = CheckBoxList1.Items.Count - 1;
             v = 0;
             // The loop runs over indices 0 to Count-1. An empty list skips it entirely.
             if (upperBound >= v)
@@ -48,12 +48,12 @@ namespace WebForm1
                 upperBound = upperBound + 1;
                 do
                 {
-                    if (((System.Web.UI.WebControls.ListControl)CheckBoxList1).Items[v].Selected)
+                    if (CheckBoxList1.Items[v].Selected)
                     {
                         // Each ticked sport is added under the same "Sports" key. The collection
                         // joins repeated keys with commas, so ticking Football and Tennis reads
                         // back as "Football,Tennis, ".
-                        Cookies.Values.Add("Sports", ((System.Web.UI.WebControls.ListControl)CheckBoxList1).Items[v].Value);
+                        Cookies.Values.Add("Sports", CheckBoxList1.Items[v].Value);
                     }
                     v = v + 1;
                 }
@@ -63,16 +63,16 @@ namespace WebForm1
             // read at line 403 relies on that, because it has no null fallback. Trim removes the
             // trailing ", ".
             Cookies.Values.Add("Sports", " ");
-            upperBound = ((System.Web.UI.WebControls.ListControl)RadioButtonList1).Items.Count - 1;
+            upperBound = RadioButtonList1.Items.Count - 1;
             v = 0;
             if (upperBound >= v)
             {
                 upperBound = upperBound + 1;
                 do
                 {
-                    if (((System.Web.UI.WebControls.ListControl)RadioButtonList1).Items[v].Selected)
+                    if (RadioButtonList1.Items[v].Selected)
                     {
-                        Cookies.Values.Add("Color", ((System.Web.UI.WebControls.ListControl)RadioButtonList1).Items[v].Value);
+                        Cookies.Values.Add("Color", RadioButtonList1.Items[v].Value);
                         // Only the first selected colour is stored; the break stops the scan
                         // there.
                         break;

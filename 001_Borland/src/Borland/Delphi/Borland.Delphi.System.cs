@@ -207,38 +207,38 @@ namespace Borland.Delphi
 		{
 			return TObjectHelper.ClassType(this);
 		}
-		[TMethod((ushort)(4))]
+		[TMethod(4)]
 		public static string ClassName(TextDeviceDriver.TextDeviceMetaclass Self)
 		{
 			return TObjectHelper.ClassName(Self);
 		}
-		[TMethod((ushort)(4))]
+		[TMethod(4)]
 		public static bool ClassNameIs(TextDeviceDriver.TextDeviceMetaclass Self, [In] string @Name)
 		{
 			return TObjectHelper.ClassNameIs(Self, @Name);
 		}
-		[TMethod((ushort)(4))]
+		[TMethod(4)]
 		[return: TAliasType(typeof(ClassReference))]
 		public static ClassReference ClassParent(TextDeviceDriver.TextDeviceMetaclass Self)
 		{
 			return TObjectHelper.ClassParent(Self);
 		}
-		[TMethod((ushort)(4))]
+		[TMethod(4)]
 		public static Type ClassInfo(TextDeviceDriver.TextDeviceMetaclass Self)
 		{
 			return TObjectHelper.ClassInfo(Self);
 		}
-		[TMethod((ushort)(4))]
+		[TMethod(4)]
 		public static bool InheritsFrom(TextDeviceDriver.TextDeviceMetaclass Self, ClassReference AClass)
 		{
 			return TObjectHelper.InheritsFrom(Self, AClass);
 		}
-		[TMethod((ushort)(4))]
+		[TMethod(4)]
 		public static System.Reflection.MemberInfo MethodAddress(TextDeviceDriver.TextDeviceMetaclass Self, [In] string AName)
 		{
 			return TObjectHelper.MethodAddress(Self, AName);
 		}
-		[TMethod((ushort)(4))]
+		[TMethod(4)]
 		public static string MethodName(TextDeviceDriver.TextDeviceMetaclass Self, System.Reflection.MemberInfo ACode)
 		{
 			return TObjectHelper.MethodName(Self, ACode);

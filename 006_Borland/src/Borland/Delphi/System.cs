@@ -159,9 +159,9 @@ namespace Borland.Delphi
         {
             int e;
             e = 0;
-            if ((((long) t.Mode - (long) 55217) <= (long) 2))
+            if ((t.Mode - 55217) <= 2)
             {
-                if (((int) Mode == 55217))
+                if ((Mode == 55217))
                 {
                     t.Reader = new System.IO.StreamReader(t.Filename, Units.System.AnsiEncoding, true);
                     t.Writer = null;
@@ -180,13 +180,13 @@ namespace Borland.Delphi
         } //Borland.Delphi.TextDeviceFactory.Open
         public int Close(Text t)
         {
-            if ((((System.Object) t.Reader) != null))
+            if ((t.Reader != null))
             {
-                ((System.IO.StreamReader) ((System.Object) t.Reader)).BaseStream.Close();
+                ((System.IO.StreamReader) t.Reader).BaseStream.Close();
             }
-            if ((((System.Object) t.Writer) != null))
+            if ((t.Writer != null))
             {
-                ((System.IO.StreamWriter) ((System.Object) t.Writer)).Close();
+                ((System.IO.StreamWriter) t.Writer).Close();
             }
             t.Reader = null;
             t.Writer = null;

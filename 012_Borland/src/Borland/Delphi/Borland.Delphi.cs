@@ -190,13 +190,13 @@ namespace Borland.Delphi
                 {
                     // Detects a byte-order mark if present, otherwise decodes with the runtime's
                     // ANSI encoding.
-                    t.Reader = (TextReader)new StreamReader(t.Filename, Borland.Delphi.Units.System.AnsiEncoding, true);
-                    t.Writer = (TextWriter)null;
+                    t.Reader = new StreamReader(t.Filename, Borland.Delphi.Units.System.AnsiEncoding, true);
+                    t.Writer = null;
                 }
                 else if ((Mode & fmOutput) == fmOutput)
                 {
                     t.Writer = new StreamWriter(t.Filename, Mode == fmInOut, Borland.Delphi.Units.System.AnsiEncoding);
-                    t.Reader = (TextReader)null;
+                    t.Reader = null;
                 }
                 // result is never changed from 0 above, so the mode is always recorded, even when
                 // Mode matched neither branch and no reader or writer was created.
@@ -215,8 +215,8 @@ namespace Borland.Delphi
                 ((StreamReader)t.Reader).BaseStream.Close();
             if (t.Writer != null)
                 ((StreamWriter)t.Writer).Close();
-            t.Reader = (TextReader)null;
-            t.Writer = (TextWriter)null;
+            t.Reader = null;
+            t.Writer = null;
             // Marking the record closed makes a later Open take the fmClosed path in the range
             // check above.
             t.Mode = fmClosed;
@@ -230,12 +230,12 @@ namespace Borland.Delphi
         {
             // Free and the following class helpers forward to TObjectHelper so this type offers
             // the usual object-level members.
-            TObjectHelper.Free((object)this);
+            TObjectHelper.Free(this);
         }
         [return: TAliasType(typeof(a))]
         public a ClassType()
         {
-            return TObjectHelper.ClassType((object)this);
+            return TObjectHelper.ClassType(this);
         }
         [TMethod(4u)]
         public static string ClassName(bh Self)
@@ -275,11 +275,11 @@ namespace Borland.Delphi
         }
         public object FieldAddress([In] string AName)
         {
-            return TObjectHelper.FieldAddress((object)this, AName);
+            return TObjectHelper.FieldAddress(this, AName);
         }
         public void Dispatch(ref object Message)
         {
-            TObjectHelper.Dispatch((object)this, ref Message);
+            TObjectHelper.Dispatch(this, ref Message);
         }
         static g()
         {
