@@ -36,92 +36,86 @@ namespace WebService1
         [WebMethod]
         public string HelloWorld()
         {
-            string text = "Hello World";
-            return text;
+            return "Hello World";
         }
         
         [WebMethod]
         public double Add(double x, double y)
         {
-            double num2;
-            num2 = x + y;
+            double result = x + y;
             // Infinity and NaN are both reported as OverflowException, so a caller cannot tell
             // overflow apart from an undefined result. An infinite or NaN input also ends up here.
-            if (double.IsInfinity(num2) || double.IsNaN(num2))
+            if (double.IsInfinity(result) || double.IsNaN(result))
             {
                 throw new OverflowException();
             }
-            return num2;
+            return result;
         }
         
         [WebMethod]
         public double Substract(double x, double y)
         {
-            double num2;
-            num2 = x - y;
-            if (double.IsInfinity(num2) || double.IsNaN(num2))
+            double result = x - y;
+            if (double.IsInfinity(result) || double.IsNaN(result))
             {
                 throw new OverflowException();
             }
-            return num2;
+            return result;
         }
         
         [WebMethod]
         public double Multiply(double x, double y)
         {
-            double num2;
-            num2 = x * y;
-            if (double.IsInfinity(num2) || double.IsNaN(num2))
+            double result = x * y;
+            if (double.IsInfinity(result) || double.IsNaN(result))
             {
                 throw new OverflowException();
             }
-            return num2;
+            return result;
         }
         
         [WebMethod]
         public double Divide(double x, double y)
         {
-            double num2;
             // With doubles, division by zero does not throw. x / 0 gives ±Infinity and 0 / 0 gives
             // NaN, and the check below turns both into OverflowException.
-            num2 = x / y;
-            if (double.IsInfinity(num2) || double.IsNaN(num2))
+            double result = x / y;
+            if (double.IsInfinity(result) || double.IsNaN(result))
             {
                 throw new OverflowException();
             }
-            return num2;
+            return result;
         }
         
         /// <summary>
         /// Returns the product 1 × 2 × … × num. For num below 1 the loop is skipped and the result
         /// is 1, so Factorial(0) and Factorial(-5) both return 1. Example: num = 5 runs the loop
-        /// with num3 = 1..5 and gives 120.
+        /// with i = 1..5 and gives 120.
         /// </summary>
         [WebMethod]
         public int Factorial(int num)
         {
-            int num2;
-            int num3;
-            int num4 = 1;
-            int num5 = 1;
-            num2 = num;
-            num3 = num5;
-            if (num3 <= num2)
+            int bound;
+            int i;
+            int result = 1;
+            bound = num;
+            i = 1;
+            if (i <= bound)
             {
-                // The bound is moved one past num so that the do-while, which stops when num3
+                // The bound is moved one past num so that the do-while, which stops when i
                 // equals the bound, still includes num itself. If num is int.MaxValue, this
                 // increment wraps to int.MinValue.
-                num2++;
+                bound++;
                 do
                 {
                     // Multiplication here wraps silently instead of throwing, so results from num
                     // = 13 upward no longer equal the true factorial.
-                    num4 *= num3;
-                    num3++;
+                    result *= i;
+                    i++;
                 }
-                while (num3 != num2);
+                while (i != bound);
             }
-            return num4;
+            return result;
         }
         
         static CalService()
