@@ -35,11 +35,10 @@ namespace WebForm1
         {
             int v;
             int upperBound;
-            System.Web.HttpCookie Cookies;
-            Cookies = new System.Web.HttpCookie("favor");
+            System.Web.HttpCookie cookie = new System.Web.HttpCookie("favor");
             // The expiry is 30 days from the server's local clock. The browser keeps the cookie
             // until then rather than dropping it at session end.
-            Cookies.Expires = System.DateTime.Now.AddDays(30.0);
+            cookie.Expires = System.DateTime.Now.AddDays(30.0);
             upperBound = CheckBoxList1.Items.Count - 1;
             v = 0;
             // The loop runs over indices 0 to Count-1. An empty list skips it entirely.
@@ -53,16 +52,16 @@ namespace WebForm1
                         // Each ticked sport is added under the same "Sports" key. The collection
                         // joins repeated keys with commas, so ticking Football and Tennis reads
                         // back as "Football,Tennis, ".
-                        Cookies.Values.Add("Sports", CheckBoxList1.Items[v].Value);
+                        cookie.Values.Add("Sports", CheckBoxList1.Items[v].Value);
                     }
                     v = v + 1;
                 }
                 while (v != upperBound);
             }
             // This blank value guarantees that "Sports" exists even when nothing is ticked. The
-            // read at line 403 relies on that, because it has no null fallback. Trim removes the
-            // trailing ", ".
-            Cookies.Values.Add("Sports", " ");
+            // summary below reads it with no null fallback. Trim removes this value's space, but
+            // not the comma before it.
+            cookie.Values.Add("Sports", " ");
             upperBound = RadioButtonList1.Items.Count - 1;
             v = 0;
             if (upperBound >= v)
@@ -72,7 +71,7 @@ namespace WebForm1
                 {
                     if (RadioButtonList1.Items[v].Selected)
                     {
-                        Cookies.Values.Add("Color", RadioButtonList1.Items[v].Value);
+                        cookie.Values.Add("Color", RadioButtonList1.Items[v].Value);
                         // Only the first selected colour is stored; the break stops the scan
                         // there.
                         break;
@@ -81,19 +80,19 @@ namespace WebForm1
                 }
                 while (v != upperBound);
             }
-            Page.Response.AppendCookie(Cookies);
-            System.String S = default(System.String);
+            Page.Response.AppendCookie(cookie);
+            string summary = null;
             // The summary is read from the cookie built above. The colour line ends with a carriage
             // return so the sports line follows it.
-            if (((Borland.Delphi.Units.System.gt((Cookies.Values.Get("Color") ?? "").Trim(), "")) != 0))
+            if (((Borland.Delphi.Units.System.gt((cookie.Values.Get("Color") ?? "").Trim(), "")) != 0))
             {
-                S = "你最喜欢的颜色是:" + (Cookies.Values.Get("Color") ?? "").Trim() + "\r";
+                summary = "你最喜欢的颜色是:" + (cookie.Values.Get("Color") ?? "").Trim() + "\r";
             }
-            if (((Borland.Delphi.Units.System.gt((Cookies.Values.Get("Sports")).Trim(), "")) != 0))
+            if (((Borland.Delphi.Units.System.gt((cookie.Values.Get("Sports")).Trim(), "")) != 0))
             {
-                S = S + "你最喜欢的运动是:" + (Cookies.Values.Get("Sports")).Trim();
+                summary = summary + "你最喜欢的运动是:" + (cookie.Values.Get("Sports")).Trim();
             }
-            textFavor.Text = S;
+            textFavor.Text = summary;
         }
 
         private void Page_Load(System.Object sender, System.EventArgs e)

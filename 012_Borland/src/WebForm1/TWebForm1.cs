@@ -47,8 +47,7 @@ namespace WebForm1
                 }
                 catch (Exception ex)
                 {
-                    System.Exception E = ex;
-                    Trace.Warn("WebForm1", "Saving hello.txt failed.", E);
+                    Trace.Warn("WebForm1", "Saving hello.txt failed.", ex);
                     Response.Write(Server.HtmlEncode("The text could not be saved."));
                 }
             }
@@ -73,8 +72,7 @@ namespace WebForm1
             }
             catch (Exception ex)
             {
-                System.Exception E = ex;
-                Trace.Warn("WebForm1", "Reading hello.txt failed.", E);
+                Trace.Warn("WebForm1", "Reading hello.txt failed.", ex);
                 Response.Write(Server.HtmlEncode("The text could not be read."));
             }
             RequiredFieldValidator1.Enabled = true;

@@ -157,8 +157,7 @@ namespace Borland.Delphi
     {
         public int Open(Text t, ushort Mode)
         {
-            int e;
-            e = 0;
+            int result = 0;
             if ((t.Mode - 55217) <= 2)
             {
                 if ((Mode == 55217))
@@ -171,12 +170,12 @@ namespace Borland.Delphi
                     t.Writer = new System.IO.StreamWriter(t.Filename, ((Mode == 55219)), Units.System.AnsiEncoding);
                     t.Reader = null;
                 }
-                if ((e == 0))
+                if ((result == 0))
                 {
                     t.Mode = Mode;
                 }
             }
-            return e;
+            return result;
         } //Borland.Delphi.TextDeviceFactory.Open
         public int Close(Text t)
         {

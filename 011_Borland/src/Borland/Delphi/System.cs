@@ -213,7 +213,7 @@ namespace Borland.Delphi
 
         public int Open(Text t, ushort Mode)
         {
-            int i = 0;
+            int result = 0;
             // Integer arithmetic means this accepts closed (55216 - 55217 = -1) and the three open
             // modes (0, 1, 2), as well as any lower mode value.
             if (t.Mode - fmInput <= 2)
@@ -233,12 +233,12 @@ namespace Borland.Delphi
                         t.Writer = new StreamWriter(t.Filename, Mode == fmInOut, Units.System.AnsiEncoding);
                         t.Reader = null;
                     }
-                // i is never changed from 0, so the new mode is always recorded and Open always
+                // result is never changed from 0, so the new mode is always recorded and Open always
                 // returns 0.
-                if (i == 0)
+                if (result == 0)
                     t.Mode = Mode;
             }
-            return i;
+            return result;
         }
 
         public int Close(Text t)
