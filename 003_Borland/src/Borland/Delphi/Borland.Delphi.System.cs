@@ -282,9 +282,8 @@ namespace Borland.Delphi
 		public int Open(Text t, System.UInt16 Mode)
 		{
 			int result = 0;
-			// Open acts only when the current mode is within two above 55216, the value Close
-			// stores; with any other mode it returns 0 and leaves the readers and writers
-			// untouched.
+			// The difference is a signed int, so Open acts when the current mode is at most 55219:
+			// closed, open, or any lower value. Above that it returns 0 and leaves t untouched.
 			if(t.Mode - 55217 <= 2)
 			{
 				// Mode 55217 opens for reading with the runtime's ANSI encoding, and the byte

@@ -183,8 +183,8 @@ namespace Borland.Delphi
         public int Open(Text t, ushort Mode)
         {
             int num = 0;
-            // Open acts only when the current mode lies in a three-value window starting at 55217.
-            // In any other mode it returns 0 and leaves the reader, writer and mode untouched.
+            // The difference is a signed int, so Open acts when the current mode is at most 55219:
+            // closed, open, or any lower value. Above that it returns 0 and leaves t untouched.
             if (t.Mode - 55217 <= 2)
             {
                 // Mode 55217 opens for reading. The stream decodes with the runtime's ANSI

@@ -177,8 +177,8 @@ namespace Borland.Delphi
 		public int Open(Borland.Delphi.Text t, ushort Mode)
 		{
 			int e = 0;
-			// Opening only goes ahead when the current Mode is within two above 55216; any other
-			// mode leaves the streams and Mode untouched and still returns 0.
+			// The difference is a signed int, so Open acts when the current mode is at most 55219:
+			// closed, open, or any lower value. Above that it returns 0 and leaves t untouched.
 			if((t.Mode - 55217) <= 2)
 			{
 				if(Mode == 55217)

@@ -191,10 +191,9 @@ namespace Borland.Delphi
 		public int Open(Text t, ushort Mode)
 		{
 			int result = 0;
-			// Only modes within two above the closed value pass this test, since the subtraction
-			// on an ushort promotes to int and anything below the closed value goes negative. So a
-			// closed file or one already open can be reopened, and any other mode leaves the file
-			// untouched and still returns 0.
+			// The subtraction on an ushort promotes to int, so a closed file, one already open and
+			// any lower mode pass this test; any mode above 55219 leaves the file untouched and
+			// still returns 0.
 			if (t.Mode - 55217 <= 2)
 			{
 				if (Mode == 55217)

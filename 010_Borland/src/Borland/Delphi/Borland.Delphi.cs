@@ -247,7 +247,7 @@ namespace Borland.Delphi
 
         /// <summary>
         /// Closes the reader's underlying stream and the writer, flushing it, and then drops both
-        /// references. Afterwards the record is in mode 55216, which Open's range check turns away.
+        /// references. Afterwards the record is in mode 55216, which Open's range check lets through.
         /// </summary>
         public int Close(Borland.Delphi.Text t)
         {

@@ -181,9 +181,8 @@ namespace Borland.Delphi
         public int Open(Text t, ushort Mode)
         {
             int result = 0;
-            // The mode constants are consecutive (fmInput, fmOutput, fmInOut = fmInput+0..2), so
-            // this unsigned difference is at most 2 only when the file is already open in one of
-            // those modes; fmClosed wraps to a large value and fails the test.
+            // The difference is a signed int, so fmClosed (-1), the three open modes (0..2) and any
+            // lower mode pass this test; a mode above fmInOut fails it.
             if (t.Mode - fmInput <= 2)
             {
                 if (Mode == fmInput)
