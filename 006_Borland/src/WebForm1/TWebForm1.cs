@@ -13,7 +13,7 @@ namespace WebForm1
         } //WebForm1.TWebForm1.InitializeComponent
 
         private void Page_Load(System.Object sender, System.EventArgs e)
-        {;
+        {
         } //WebForm1.TWebForm1.Page_Load
 
         protected override void OnInit(System.EventArgs e)
@@ -28,7 +28,6 @@ namespace WebForm1
 
         public TWebForm1() : base()
         {
-            ;
         } //WebForm1.TWebForm1
         [System.Runtime.InteropServices.ComVisible(false)]
         [System.CLSCompliant(false)]

@@ -58,7 +58,6 @@ namespace WebForm2
 
         public TWebForm2() : base()
         {
-            ;
         } //WebForm2.TWebForm2
         [System.CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]

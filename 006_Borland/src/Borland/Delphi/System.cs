@@ -14,15 +14,12 @@ namespace Borland.Delphi
 
         public EDiskFull() : base()
         {
-            ;
         } //Borland.Delphi.EDiskFull
         public EDiskFull(String message) : base(message)
         {
-            ;
         } //Borland.Delphi.EDiskFull
         public EDiskFull(String message, Exception innerException) : base(message, innerException)
         {
-            ;
         } //Borland.Delphi.EDiskFull
         [System.CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
@@ -64,15 +61,12 @@ namespace Borland.Delphi
 
         public EInvalidInput() : base()
         {
-            ;
         } //Borland.Delphi.EInvalidInput
         public EInvalidInput(String message) : base(message)
         {
-            ;
         } //Borland.Delphi.EInvalidInput
         public EInvalidInput(String message, Exception innerException) : base(message, innerException)
         {
-            ;
         } //Borland.Delphi.EInvalidInput
         [System.CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
@@ -114,15 +108,12 @@ namespace Borland.Delphi
 
         public EClassDelegatorError() : base()
         {
-            ;
         } //Borland.Delphi.EClassDelegatorError
         public EClassDelegatorError(System.String message) : base(message)
         {
-            ;
         } //Borland.Delphi.EClassDelegatorError
         public EClassDelegatorError(System.String message, Exception innerException) : base(message, innerException)
         {
-            ;
         } //Borland.Delphi.EClassDelegatorError
         [System.CLSCompliant(false)]
         [System.Runtime.InteropServices.ComVisible(false)]
