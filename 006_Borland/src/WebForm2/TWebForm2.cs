@@ -28,13 +28,13 @@ namespace WebForm2
             {
                 try
                 {
-                    using FileStream s = new System.IO.FileStream(base.Server.MapPath("www.txt"), System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
-                    using StreamReader br = new System.IO.StreamReader(s);
-                    String linstr = br.ReadLine();
+                    using FileStream fs = new System.IO.FileStream(base.Server.MapPath("www.txt"), System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
+                    using StreamReader sr = new System.IO.StreamReader(fs);
+                    String linstr = sr.ReadLine();
                     while (!String.IsNullOrEmpty(linstr))
                     {
                         base.Response.Write("<center><a href=\"" + HttpUtility.HtmlAttributeEncode(linstr + ".txt") + "\">" + HttpUtility.HtmlEncode(linstr) + "</a></center><br>");
-                        linstr = br.ReadLine();
+                        linstr = sr.ReadLine();
                     }
                 }
                 catch (System.Exception ex)

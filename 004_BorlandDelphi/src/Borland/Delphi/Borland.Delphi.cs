@@ -182,7 +182,7 @@ namespace Borland.Delphi
     {
         public int Open(Text t, ushort Mode)
         {
-            int num = 0;
+            int result = 0;
             // The difference is a signed int, so Open acts when the current mode is at most 55219:
             // closed, open, or any lower value. Above that it returns 0 and leaves t untouched.
             if (t.Mode - 55217 <= 2)
@@ -200,14 +200,14 @@ namespace Borland.Delphi
                     t.Writer = new System.IO.StreamWriter(t.Filename, Mode == 55219, Borland.Delphi.Units.System.AnsiEncoding);
                     t.Reader = null;
                 }
-                // num is never changed from 0 here, so the mode is always recorded whenever the
+                // result is never changed from 0 here, so the mode is always recorded whenever the
                 // window test passes. This holds even when neither branch opened a stream.
-                if (num == 0)
+                if (result == 0)
                 {
                     t.Mode = Mode;
                 }
             }
-            return num;
+            return result;
         }
         
         /// <summary>

@@ -176,7 +176,7 @@ namespace Borland.Delphi
 	{
 		public int Open(Borland.Delphi.Text t, ushort Mode)
 		{
-			int e = 0;
+			int result = 0;
 			// The difference is a signed int, so Open acts when the current mode is at most 55219:
 			// closed, open, or any lower value. Above that it returns 0 and leaves t untouched.
 			if((t.Mode - 55217) <= 2)
@@ -197,13 +197,13 @@ namespace Borland.Delphi
 					t.Writer = new System.IO.StreamWriter(t.Filename, Mode == 55219, Borland.Delphi.Units.System.AnsiEncoding);
 					t.Reader = null;
 				}
-				// e is never changed above, so Mode is always updated once the mode check passes.
-				if(e == 0)
+				// result is never changed above, so Mode is always updated once the mode check passes.
+				if(result == 0)
 				{
 					t.Mode = Mode;
 				}
 			}
-			return e;
+			return result;
 		}
 
 		public int Close(Borland.Delphi.Text t)
